@@ -637,7 +637,7 @@ namespace Avatar
                 txtKeyword.TextChanged += (sender1, e1) => { InitPopupRemark((sender1 as TextBox).Text); };
             }
             // These columns all share the user lookup.
-            if (colName == "Approve"||colName == "Accountant"||colName == "Cashier")
+            if (colName == "Payee"||colName == "Approve"||colName == "Accountant"||colName == "Cashier")
             {
                 var txtKeyword = e.Control as TextBox;
                 txtKeyword.TextChanged += (sender1, e1) => { InitPopupUser((sender1 as TextBox).Text); };

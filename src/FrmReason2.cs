@@ -36,8 +36,8 @@ namespace Avatar
         private LayoutControlItem itemContent;
         private IContainer components = null;
 
-        string myFormText = "其它说明";
-        string myTableName = "tb_Reason2";
+        protected string myFormText = "其它说明";
+        protected string myTableName = "tb_Reason2";
 
         public FrmReason2()
         {

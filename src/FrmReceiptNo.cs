@@ -1,0 +1,217 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace Avatar
+{
+    /// <summary>
+    /// 单据编号设置：前缀 + 日期 + 流水号（NumLong 位），保存在 tb_ReceiptNo 的 Id 1 行，由 ReceiptNoHelper 读取
+    /// </summary>
+    public class FrmReceiptNo : XtraForm
+    {
+        private const string NO_DATE = "无";
+
+        private Label lblPrefix;
+        private Label lblDateFormat;
+        private Label lblNumLong;
+        private Label lblCurrNum;
+        private TextBox txtPrefix;
+        private ComboBox cbbDateFormat;
+        private NumericUpDown numNumLong;
+        private NumericUpDown numCurrNum;
+        private CheckBox chkOverAgain;
+        private Button btnSave;
+        private IContainer components = null;
+
+        public FrmReceiptNo()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmReceiptNo_Load(object sender, EventArgs e)
+        {
+            //未保存过设置时显示 ReceiptNo 的默认值
+            string prefix = ReceiptNo.Prefix, format = ReceiptNo.DateFormat;
+            int numLong = ReceiptNo.NumLong, currNum = ReceiptNo.CurrNum;
+            bool overAgain = ReceiptNo.OverAgain;
+
+            var sb = new StringBuilder();
+            sb.Append(" select * from tb_ReceiptNo where Id = 1 ");
+            using (var dt = DBHelper.GetDataTable(sb))
+            {
+                if (dt.Rows.Count > 0)
+                {
+                    prefix = dt.Rows[0]["Prefix"].ToString();
+                    format = dt.Rows[0]["DateFormat"].ToString();
+                    numLong = Convert.ToInt32(dt.Rows[0]["NumLong"]);
+                    currNum = Convert.ToInt32(dt.Rows[0]["CurrNum"]);
+                    overAgain = dt.Rows[0]["OverAgain"].ToString() == "True";
+                    // 与 ReceiptNoHelper.GetReceiptNo 相同：每天重新编号时，今天还没有编过号则从 1 开始
+                    if (overAgain && Convert.ToInt32(dt.Rows[0]["CurrDay"]) < Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")))
+                        currNum = 1;
+                }
+            }
+
+            txtPrefix.Text = prefix;
+            cbbDateFormat.SelectedIndex = format.Length == 0 ? cbbDateFormat.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Items.IndexOf(format), 0);
+            numNumLong.Value = Math.Min(Math.Max(numLong, 1), (int)numNumLong.Maximum);
+            numCurrNum.Value = Math.Min(Math.Max(currNum, 1), (int)numCurrNum.Maximum);
+            chkOverAgain.Checked = overAgain;
+            ReceiptHelper.InitTranslate(this);
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            string format = cbbDateFormat.Text == NO_DATE ? "" : cbbDateFormat.Text;
+
+            // CurrDay 记为今天，所以保存的流水号就是今天的下一个编号
+            var sb = new StringBuilder();
+            sb.Append(" insert or replace into tb_ReceiptNo ");
+            sb.Append(" (Id, Prefix, DateFormat, NumLong, CurrNum, CurrDay, OverAgain) values (1, ");
+            sb.Append(DBHelper.Param(txtPrefix.Text.Trim()) + ", ");
+            sb.Append(DBHelper.Param(format) + ", ");
+            sb.Append(DBHelper.Param((int)numNumLong.Value) + ", ");
+            sb.Append(DBHelper.Param((int)numCurrNum.Value) + ", ");
+            sb.Append(DBHelper.Param(Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"))) + ", ");
+            sb.Append(DBHelper.Param(chkOverAgain.Checked.ToString()) + ");");
+            if (!DBHelper.Insert(sb)) return;
+
+            //开单界面显示新的编号
+            if (FrmEdit.Instance != null && !FrmEdit.Instance.IsDisposed)
+                FrmEdit.Instance.lblReceiptNo.Text = ReceiptNoHelper.GetReceiptNo();
+
+            MT.Ok("保存成功");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lblPrefix = new Label();
+            this.lblDateFormat = new Label();
+            this.lblNumLong = new Label();
+            this.lblCurrNum = new Label();
+            this.txtPrefix = new TextBox();
+            this.cbbDateFormat = new ComboBox();
+            this.numNumLong = new NumericUpDown();
+            this.numCurrNum = new NumericUpDown();
+            this.chkOverAgain = new CheckBox();
+            this.btnSave = new Button();
+            ((ISupportInitialize)(this.numNumLong)).BeginInit();
+            ((ISupportInitialize)(this.numCurrNum)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblPrefix
+            // 
+            this.lblPrefix.Location = new Point(20, 23);
+            this.lblPrefix.Name = "lblPrefix";
+            this.lblPrefix.Size = new Size(90, 24);
+            this.lblPrefix.Text = "编号前缀";
+            // 
+            // txtPrefix
+            // 
+            this.txtPrefix.Location = new Point(115, 20);
+            this.txtPrefix.Name = "txtPrefix";
+            this.txtPrefix.Size = new Size(150, 24);
+            this.txtPrefix.TabIndex = 0;
+            // 
+            // lblDateFormat
+            // 
+            this.lblDateFormat.Location = new Point(20, 63);
+            this.lblDateFormat.Name = "lblDateFormat";
+            this.lblDateFormat.Size = new Size(90, 24);
+            this.lblDateFormat.Text = "日期格式";
+            // 
+            // cbbDateFormat
+            // 
+            this.cbbDateFormat.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbbDateFormat.Items.AddRange(new object[] { "yyyyMMdd", "yyMMdd", "yyyyMM", NO_DATE });
+            this.cbbDateFormat.Location = new Point(115, 60);
+            this.cbbDateFormat.Name = "cbbDateFormat";
+            this.cbbDateFormat.Size = new Size(150, 24);
+            this.cbbDateFormat.TabIndex = 1;
+            // 
+            // lblNumLong
+            // 
+            this.lblNumLong.Location = new Point(20, 103);
+            this.lblNumLong.Name = "lblNumLong";
+            this.lblNumLong.Size = new Size(90, 24);
+            this.lblNumLong.Text = "流水号位数";
+            // 
+            // numNumLong
+            // 
+            this.numNumLong.Location = new Point(115, 100);
+            this.numNumLong.Maximum = new decimal(new int[] { 10, 0, 0, 0 });
+            this.numNumLong.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numNumLong.Name = "numNumLong";
+            this.numNumLong.Size = new Size(150, 24);
+            this.numNumLong.TabIndex = 2;
+            this.numNumLong.Value = new decimal(new int[] { 4, 0, 0, 0 });
+            // 
+            // lblCurrNum
+            // 
+            this.lblCurrNum.Location = new Point(20, 143);
+            this.lblCurrNum.Name = "lblCurrNum";
+            this.lblCurrNum.Size = new Size(90, 24);
+            this.lblCurrNum.Text = "下一个流水号";
+            // 
+            // numCurrNum
+            // 
+            this.numCurrNum.Location = new Point(115, 140);
+            this.numCurrNum.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            this.numCurrNum.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
+            this.numCurrNum.Name = "numCurrNum";
+            this.numCurrNum.Size = new Size(150, 24);
+            this.numCurrNum.TabIndex = 3;
+            this.numCurrNum.Value = new decimal(new int[] { 1, 0, 0, 0 });
+            // 
+            // chkOverAgain
+            // 
+            this.chkOverAgain.Location = new Point(115, 178);
+            this.chkOverAgain.Name = "chkOverAgain";
+            this.chkOverAgain.Size = new Size(200, 24);
+            this.chkOverAgain.TabIndex = 4;
+            this.chkOverAgain.Text = "每天从 1 重新编号";
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new Point(115, 215);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new Size(94, 33);
+            this.btnSave.TabIndex = 5;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
+            // 
+            // FrmReceiptNo
+            // 
+            this.ClientSize = new Size(340, 270);
+            this.Controls.Add(this.lblPrefix);
+            this.Controls.Add(this.txtPrefix);
+            this.Controls.Add(this.lblDateFormat);
+            this.Controls.Add(this.cbbDateFormat);
+            this.Controls.Add(this.lblNumLong);
+            this.Controls.Add(this.numNumLong);
+            this.Controls.Add(this.lblCurrNum);
+            this.Controls.Add(this.numCurrNum);
+            this.Controls.Add(this.chkOverAgain);
+            this.Controls.Add(this.btnSave);
+            this.Name = "frmReceiptNo";
+            this.Text = "单据编号";
+            this.Load += new EventHandler(this.FrmReceiptNo_Load);
+            ((ISupportInitialize)(this.numNumLong)).EndInit();
+            ((ISupportInitialize)(this.numCurrNum)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}
