@@ -14,42 +14,43 @@ namespace Avatar
     /// </summary>
     public static class DgvHelper
     {
-        //应用已保存的列样式时不再保存
-        private static bool isLoadingStyle;
-
         #region 列
         /// <summary>
-        /// 建立单据列（交款单位、收款方式、收款事由、其它说明、备注、收款人、金额），再按设置文件恢复列顺序、宽度和显示。
-        /// 行数由程序增加（设置的行数、增加空行菜单），表格不另带新行。
+        /// 建立单据列（交款单位、收款方式、收款事由、其它说明、备注、收款人、金额），按设置文件恢复列顺序、宽度和显示。
+        /// 行数由程序增加（设置的行数、增加空行菜单），表格不另带新行；列可拖动换位。
         /// isReadOnly：只读列表（整行选择、可多选）；isAllColumns：另加编号、日期、大写金额、开单人、状态和隐藏的 Id 列（开单记录用）
         /// </summary>
         public static void InitColumn(DataGridView dgv, bool isReadOnly, bool isAllColumns)
         {
-            dgv.Columns.Clear();
+            var cols = new List<DataGridViewColumn>();
             if (isAllColumns)
             {
-                AddColumn(dgv, "Id", "Id").Visible = false;
-                AddColumn(dgv, "ReceiptNo", "单据编号");
-                AddColumn(dgv, "ReceiptDate", "开单日期");
+                cols.Add(NewColumn("Id", "Id"));
+                cols[0].Visible = false;
+                cols.Add(NewColumn("ReceiptNo", "单据编号"));
+                cols.Add(NewColumn("ReceiptDate", "开单日期"));
             }
-            AddColumn(dgv, "Payer", "交款单位");
-            AddColumn(dgv, "Paytype", "收款方式");
-            AddColumn(dgv, "Reason1", "收款事由");
-            AddColumn(dgv, "Reason2", "其它说明");
-            AddColumn(dgv, "Remark", "备注");
-            AddColumn(dgv, "Total", "金额");
+            cols.Add(NewColumn("Payer", "交款单位"));
+            cols.Add(NewColumn("Paytype", "收款方式"));
+            cols.Add(NewColumn("Reason1", "收款事由"));
+            cols.Add(NewColumn("Reason2", "其它说明"));
+            cols.Add(NewColumn("Remark", "备注"));
+            cols.Add(NewColumn("Total", "金额"));
             if (isAllColumns)
             {
-                AddColumn(dgv, "TotalBig", "大写金额");
+                cols.Add(NewColumn("TotalBig", "大写金额"));
             }
-            AddColumn(dgv, "Payee", "收款人");
+            cols.Add(NewColumn("Payee", "收款人"));
             if (isAllColumns)
             {
-                AddColumn(dgv, "Creator", "开单人");
-                AddColumn(dgv, "Status", "单据状态");
+                cols.Add(NewColumn("Creator", "开单人"));
+                cols.Add(NewColumn("Status", "单据状态"));
             }
 
+            dgv.Columns.Clear();
+            dgv.Columns.AddRange(LoadStyle(dgv, cols).ToArray());
             dgv.AllowUserToAddRows = false;
+            dgv.AllowUserToOrderColumns = true;
             if (isReadOnly)
             {
                 dgv.ReadOnly = true;
@@ -57,28 +58,27 @@ namespace Avatar
                 dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 dgv.MultiSelect = true;
             }
-            LoadStyle(dgv);
         }
 
-        private static DataGridViewColumn AddColumn(DataGridView dgv, string name, string caption)
+        private static DataGridViewColumn NewColumn(string name, string caption)
         {
             var col = new DataGridViewTextBoxColumn();
             col.Name = name;
             col.DataPropertyName = name;
             col.HeaderText = caption;
             col.Width = 120;
-            dgv.Columns.Add(col);
             return col;
         }
         #endregion
 
         #region 绑定和取值
         /// <summary>
-        /// 按 SQL 填充表格；表格已有列时保留这些列（按 DataPropertyName 取值），不再自动生成
+        /// 按 SQL 填充表格；表格已有列时保留这些列（按 DataPropertyName 取值，并恢复保存的宽度和显示），不再自动生成
         /// </summary>
         public static void Bind(DataGridView dgv, StringBuilder sql)
         {
             dgv.AutoGenerateColumns = dgv.Columns.Count == 0;
+            LoadStyle(dgv, dgv.Columns.Cast<DataGridViewColumn>().ToList());
             dgv.DataSource = DBHelper.GetDataTable(sql);
         }
 
@@ -170,7 +170,7 @@ namespace Avatar
         public static void SaveStyle(object grid)
         {
             var dgv = grid as DataGridView;
-            if (dgv == null || isLoadingStyle || dgv.IsDisposed || dgv.Disposing) return;
+            if (dgv == null || dgv.IsDisposed || dgv.Disposing) return;
             var section = StyleSection(dgv);
             if (section == null) return;
             foreach (DataGridViewColumn col in dgv.Columns)
@@ -179,34 +179,27 @@ namespace Avatar
             }
         }
 
-        private static void LoadStyle(DataGridView dgv)
+        /// <summary>
+        /// 按保存的样式设置列宽和显示，并按保存的顺序排列这些列（列按此顺序加入表格，显示顺序即为保存的顺序）
+        /// </summary>
+        private static List<DataGridViewColumn> LoadStyle(DataGridView dgv, List<DataGridViewColumn> cols)
         {
             var section = StyleSection(dgv);
-            if (section == null) return;
-            isLoadingStyle = true;
-            try
+            if (section == null) return cols;
+            var order = new Dictionary<DataGridViewColumn, int>();
+            for (var i = 0; i < cols.Count; i++)
             {
-                var order = new List<KeyValuePair<int, DataGridViewColumn>>();
-                foreach (DataGridViewColumn col in dgv.Columns)
-                {
-                    var parts = IniHelper.GetString(section, col.Name, "").Split(',');
-                    if (parts.Length != 3) continue;
-                    int index, width;
-                    bool visible;
-                    if (int.TryParse(parts[0], out index)) order.Add(new KeyValuePair<int, DataGridViewColumn>(index, col));
-                    if (int.TryParse(parts[1], out width) && width > 0) col.Width = width;
-                    if (bool.TryParse(parts[2], out visible)) col.Visible = visible;
-                }
-                //按保存的顺序从小到大设置，前面的设置不会被后面的打乱
-                foreach (var pair in order.OrderBy(p => p.Key))
-                {
-                    if (pair.Key < dgv.Columns.Count) pair.Value.DisplayIndex = pair.Key;
-                }
+                var col = cols[i];
+                order[col] = i;
+                var parts = IniHelper.GetString(section, col.Name, "").Split(',');
+                if (parts.Length != 3) continue;
+                int index, width;
+                bool visible;
+                if (int.TryParse(parts[0], out index)) order[col] = index;
+                if (int.TryParse(parts[1], out width) && width > 0) col.Width = width;
+                if (bool.TryParse(parts[2], out visible)) col.Visible = visible;
             }
-            finally
-            {
-                isLoadingStyle = false;
-            }
+            return cols.OrderBy(c => order[c]).ToList();
         }
         #endregion
 

@@ -71,6 +71,8 @@ namespace Avatar
                         continue;
                     }
 
+                    //未注册时超出试用数量则停止导入
+                    if (!ReceiptHelper.IsCanAddReceipt()) break;
                     // 与批量开单保存的方式相同；逐行保存，下一行取编号时会跳过刚保存的编号
                     ReceiptMain.ReceiptNo = ReceiptNoHelper.GetReceiptNo();
                     ReceiptMain.Id = GuidHelper.NewGuid(true);

@@ -7,12 +7,13 @@ using System.Text;
 namespace Avatar
 {
     /// <summary>
-    /// 机器码和注册码。注册码是机器码加固定盐值的 SHA-256 摘要（大写十六进制前 20 位），
-    /// 程序只核对，不附带任何注册码，也不提供生成注册码的功能
+    /// 机器码和注册码。注册码是对机器码的 RSA 签名（Base64），程序只带公钥核对，
+    /// 不附带任何注册码，也不提供生成注册码的功能
     /// </summary>
     public static class RegMachineHelper
     {
-        private const string SALT = "Avatar.Receipt.3.7";
+        //核对注册码用的公钥
+        private const string PUBLIC_KEY = "<RSAKeyValue><Modulus>xO6Ar5tcYTaNWJ61V3r94HDi/jw4NFZQCOfjGmNwOWUyk+yDRKHbe/fsUWRWG6147dWVzcwESCQq915EGngs7tpNMU00V3uu/KfSUppewa1Wfv2winN5gHb7EhUoGwYVl6rLxqHoPnjtPHUbbadqnn+mPERopKKSmgn2GKddE7s=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
 
         /// <summary>
         /// 本机机器码：计算机名、用户名和网卡地址的摘要，每次运行相同
@@ -51,8 +52,18 @@ namespace Avatar
         public static bool CheckRegCode(string regCode)
         {
             if (string.IsNullOrWhiteSpace(regCode)) return false;
-            string expected = Sha256Hex(GetMachineCode() + SALT).Substring(0, 20);
-            return string.Equals(regCode.Trim(), expected, StringComparison.OrdinalIgnoreCase);
+            try
+            {
+                using (var rsa = new RSACryptoServiceProvider())
+                {
+                    rsa.FromXmlString(PUBLIC_KEY);
+                    return rsa.VerifyData(Encoding.UTF8.GetBytes(GetMachineCode()), "SHA256", Convert.FromBase64String(regCode.Trim()));
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         private static string Sha256Hex(string text)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Linq;
@@ -62,7 +61,7 @@ namespace Avatar
                 doc.PrintPage += (sender, e) =>
                 {
                     e.Graphics.PageUnit = GraphicsUnit.Millimeter;
-                    var scale = UnitsPerMillimeter(e.Graphics, doc.PrintController.IsPreview);
+                    var scale = UnitsPerMillimeter(doc.PrintController.IsPreview);
                     foreach (var item in items)
                     {
                         var text = GetFieldText(dtReceipt.Rows[page], item.Field, company);
@@ -90,14 +89,12 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 每毫米的页面单位数。PageUnit 为毫米时是 1；Mono 不理会 PageUnit（页面单位仍是设备单位），
+        /// 每毫米的页面单位数。PageUnit 为毫米时是 1；Mono 打印和预览时不理会 PageUnit（页面单位仍是设备单位），
         /// 这时按设备单位换算：打印为 1/72 英寸，预览为 1/100 英寸
         /// </summary>
-        private static float UnitsPerMillimeter(Graphics g, bool isPreview)
+        private static float UnitsPerMillimeter(bool isPreview)
         {
-            var pts = new[] { new PointF(10, 10) };
-            g.TransformPoints(CoordinateSpace.Device, CoordinateSpace.Page, pts);
-            if (pts[0].X != 10) return 1;
+            if (Type.GetType("Mono.Runtime") == null) return 1;
             return (isPreview ? 100f : 72f) / 25.4f;
         }
 

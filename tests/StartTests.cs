@@ -40,7 +40,7 @@ namespace Avatar.Tests
             timer.Tick += (s, e) =>
             {
                 var main = Application.OpenForms.OfType<FrmMain>().FirstOrDefault(m => m.Visible);
-                if (main == null || main == shown || FrmEdit.Instance == null || !FrmEdit.Instance.Visible) return;
+                if (main == null || main == shown || !main.MdiChildren.Any(c => c is FrmEdit && c.Visible)) return;
                 shown = main;
                 Later(main, () => onMain(main));
             };

@@ -70,7 +70,7 @@ namespace Avatar.Tests
         {
             var main = new FrmMain();
             main.Show();
-            WaitFor(() => FrmEdit.Instance != null && FrmEdit.Instance.Visible && FrmList.Instance != null);
+            WaitFor(() => FrmEdit.Instance != null && !FrmEdit.Instance.IsDisposed && FrmEdit.Instance.Visible && FrmList.Instance != null && !FrmList.Instance.IsDisposed);
             return main;
         }
 
