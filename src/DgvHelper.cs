@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -58,6 +60,14 @@ namespace Avatar
                 dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 dgv.MultiSelect = true;
             }
+            //Mono 在列标题上不引发 CellMouseUp（只引发 ColumnHeaderMouseClick），这里转给 CellMouseUp 的处理方法，右键列标题的菜单才能打开
+            if (Type.GetType("Mono.Runtime") != null)
+                dgv.ColumnHeaderMouseClick += (s, e) =>
+                {
+                    var key = typeof(DataGridView).GetField("CellMouseUpEvent", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                    var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dgv);
+                    (events[key] as DataGridViewCellMouseEventHandler)?.Invoke(dgv, e);
+                };
         }
 
         private static DataGridViewColumn NewColumn(string name, string caption)
