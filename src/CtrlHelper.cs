@@ -1,5 +1,8 @@
+using System;
+using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
 namespace Avatar
@@ -21,6 +24,17 @@ namespace Avatar
         /// </summary>
         public static void SetBarManager(BarManager barManager)
         {
+        }
+
+        /// <summary>
+        /// 代码建立的窗体上的按钮：名称、文字、大小和点击事件
+        /// </summary>
+        public static void InitButton(SimpleButton btn, string name, string text, EventHandler click, int width = 94)
+        {
+            btn.Name = name;
+            btn.Text = text;
+            btn.Size = new Size(width, 33);
+            btn.Click += click;
         }
 
         /// <summary>

@@ -117,9 +117,9 @@ namespace Avatar
             // 
             // 按钮
             // 
-            InitButton(this.btnRefresh, "btnRefresh", "刷新", this.btnRefresh_Click);
-            InitButton(this.btnRestore, "btnRestore", "恢复", this.btnRestore_Click);
-            InitButton(this.btnDelete, "btnDelete", "彻底删除", this.btnDelete_Click);
+            CtrlHelper.InitButton(this.btnRefresh, "btnRefresh", "刷新", this.btnRefresh_Click, 110);
+            CtrlHelper.InitButton(this.btnRestore, "btnRestore", "恢复", this.btnRestore_Click, 110);
+            CtrlHelper.InitButton(this.btnDelete, "btnDelete", "彻底删除", this.btnDelete_Click, 110);
             // 
             // dgv
             // 
@@ -143,14 +143,6 @@ namespace Avatar
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
-        }
-
-        private static void InitButton(SimpleButton btn, string name, string text, EventHandler click)
-        {
-            btn.Name = name;
-            btn.Text = text;
-            btn.Size = new Size(110, 33);
-            btn.Click += click;
         }
     }
 }

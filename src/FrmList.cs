@@ -154,11 +154,11 @@ namespace Avatar
             // 
             // 按钮
             // 
-            InitButton(this.btnRefresh, "btnRefresh", "刷新", this.btnRefresh_Click);
-            InitButton(this.btnEdit, "btnEdit", "修改", this.btnEdit_Click);
-            InitButton(this.btnDelete, "btnDelete", "删除", this.btnDelete_Click);
-            InitButton(this.btnPreview, "btnPreview", "预览", this.btnPreview_Click);
-            InitButton(this.btnPrint, "btnPrint", "打印", this.btnPrint_Click);
+            CtrlHelper.InitButton(this.btnRefresh, "btnRefresh", "刷新", this.btnRefresh_Click);
+            CtrlHelper.InitButton(this.btnEdit, "btnEdit", "修改", this.btnEdit_Click);
+            CtrlHelper.InitButton(this.btnDelete, "btnDelete", "删除", this.btnDelete_Click);
+            CtrlHelper.InitButton(this.btnPreview, "btnPreview", "预览", this.btnPreview_Click);
+            CtrlHelper.InitButton(this.btnPrint, "btnPrint", "打印", this.btnPrint_Click);
             // 
             // dgv
             // 
@@ -181,14 +181,6 @@ namespace Avatar
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).EndInit();
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);
-        }
-
-        private static void InitButton(SimpleButton btn, string name, string text, EventHandler click)
-        {
-            btn.Name = name;
-            btn.Text = text;
-            btn.Size = new Size(94, 33);
-            btn.Click += click;
         }
     }
 }

@@ -215,10 +215,10 @@ namespace Avatar
             // 
             // 按钮
             // 
-            InitButton(this.btnAdd, "btnAdd", "增加", this.btnAdd_Click);
-            InitButton(this.btnEdit, "btnEdit", "修改", this.btnEdit_Click);
-            InitButton(this.btnDelete, "btnDelete", "删除", this.btnDelete_Click);
-            InitButton(this.btnDefault, "btnDefault", "设为默认", this.btnDefault_Click);
+            CtrlHelper.InitButton(this.btnAdd, "btnAdd", "增加", this.btnAdd_Click);
+            CtrlHelper.InitButton(this.btnEdit, "btnEdit", "修改", this.btnEdit_Click);
+            CtrlHelper.InitButton(this.btnDelete, "btnDelete", "删除", this.btnDelete_Click);
+            CtrlHelper.InitButton(this.btnDefault, "btnDefault", "设为默认", this.btnDefault_Click);
             // 
             // dgv
             // 
@@ -263,14 +263,6 @@ namespace Avatar
             col.Width = width;
             col.Visible = visible;
             return col;
-        }
-
-        private static void InitButton(SimpleButton btn, string name, string text, EventHandler click)
-        {
-            btn.Name = name;
-            btn.Text = text;
-            btn.Size = new Size(94, 33);
-            btn.Click += click;
         }
     }
 }
