@@ -345,6 +345,7 @@ namespace Avatar
         /// </summary>
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            ALLHelper.IsSaveSuccess = false;
             var sb = new StringBuilder();
             var ids = "";
             for (int i = 0; i < dgvMain.RowCount; i++)
@@ -393,6 +394,7 @@ namespace Avatar
                 ReceiptMain.Creator = CurrentUser.Username;
                 ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
+                ReceiptHelper.SetTotalBigDigits();
                 // Each of these fields takes the digit at one position of the total, from position
                 // 15 down to position 1.
                 ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
@@ -418,7 +420,7 @@ namespace Avatar
                 // must be assigned before this call.
                 sb.Append(FrmEdit.Instance.AddReceiptMain());
             }
-            if (sb.Length > 0)
+            if (sb.Length > 0 && ReceiptHelper.IsCanAddReceipt(ids.Split(',').Length - 1))
             {
                 // Drop the trailing comma, for example "a,b," becomes "a,b".
                 ids = ids.Substring(0, ids.Length - 1);

@@ -383,6 +383,7 @@ namespace Avatar
         #region 开单
         private void btnAdd_Click(object sender, EventArgs e)
         {
+            ALLHelper.IsSaveSuccess = false;
             if (!ReceiptHelper.IsCanAddReceipt()) return;
 
             // A new Id is assigned before GetMainContent, so a failed validation still leaves

@@ -51,6 +51,7 @@ namespace Avatar
             ReceiptHelper.InitBaseColumn(dgv);
             ReceiptHelper.BindBase(dgv);
             ReceiptHelper.InitTranslate(this);
+            myFormText = itemContent.Text;
         }
 
         private void SetMyTableName()

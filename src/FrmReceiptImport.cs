@@ -22,6 +22,7 @@ namespace Avatar
         private Button btnImport;
         private DataGridView dgv;
         private IContainer components = null;
+        private Dictionary<string, string> words;
 
         public FrmReceiptImport()
         {
@@ -57,6 +58,7 @@ namespace Avatar
             }
 
             int count = 0, skip = 0;
+            words = ReceiptHelper.GetTranslate();
             using (var dt = ReadCsv(txtFile.Text))
             {
                 foreach (DataRow row in dt.Rows)
@@ -85,6 +87,7 @@ namespace Avatar
                     ReceiptMain.Creator = CurrentUser.Username;
                     ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
+                    ReceiptHelper.SetTotalBigDigits();
                     ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
                     ReceiptMain.Total11 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 14);
                     ReceiptMain.Total10 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 13);
@@ -115,9 +118,11 @@ namespace Avatar
             MT.Ok(string.Format("导入 {0} 张，跳过 {1} 行", count, skip));
         }
 
-        //该行在某列标题下的内容，文件中没有这一列时为空
-        private static string GetCell(DataRow row, string caption)
+        //该行在某列标题（或数据字典中它的新名称）下的内容，文件中没有这一列时为空
+        private string GetCell(DataRow row, string caption)
         {
+            string target;
+            if (!row.Table.Columns.Contains(caption) && words.TryGetValue(caption, out target)) caption = target;
             return row.Table.Columns.Contains(caption) ? row[caption].ToString().Trim() : "";
         }
 

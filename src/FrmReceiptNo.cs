@@ -33,33 +33,17 @@ namespace Avatar
 
         private void FrmReceiptNo_Load(object sender, EventArgs e)
         {
-            //未保存过设置时显示 ReceiptNo 的默认值
-            string prefix = ReceiptNo.Prefix, format = ReceiptNo.DateFormat;
-            int numLong = ReceiptNo.NumLong, currNum = ReceiptNo.CurrNum;
-            bool overAgain = ReceiptNo.OverAgain;
+            ReceiptNoHelper.LoadReceiptNo();
+            int currNum = ReceiptNo.CurrNum;
+            // 与 ReceiptNoHelper.GetReceiptNo 相同：每天重新编号时，今天还没有编过号则从 1 开始
+            if (ReceiptNo.OverAgain && ReceiptNo.CurrDay < Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")))
+                currNum = 1;
 
-            var sb = new StringBuilder();
-            sb.Append(" select * from tb_ReceiptNo where Id = 1 ");
-            using (var dt = DBHelper.GetDataTable(sb))
-            {
-                if (dt.Rows.Count > 0)
-                {
-                    prefix = dt.Rows[0]["Prefix"].ToString();
-                    format = dt.Rows[0]["DateFormat"].ToString();
-                    numLong = Convert.ToInt32(dt.Rows[0]["NumLong"]);
-                    currNum = Convert.ToInt32(dt.Rows[0]["CurrNum"]);
-                    overAgain = dt.Rows[0]["OverAgain"].ToString() == "True";
-                    // 与 ReceiptNoHelper.GetReceiptNo 相同：每天重新编号时，今天还没有编过号则从 1 开始
-                    if (overAgain && Convert.ToInt32(dt.Rows[0]["CurrDay"]) < Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")))
-                        currNum = 1;
-                }
-            }
-
-            txtPrefix.Text = prefix;
-            cbbDateFormat.SelectedIndex = format.Length == 0 ? cbbDateFormat.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Items.IndexOf(format), 0);
-            numNumLong.Value = Math.Min(Math.Max(numLong, 1), (int)numNumLong.Maximum);
+            txtPrefix.Text = ReceiptNo.Prefix;
+            cbbDateFormat.SelectedIndex = ReceiptNo.DateFormat.Length == 0 ? cbbDateFormat.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Items.IndexOf(ReceiptNo.DateFormat), 0);
+            numNumLong.Value = Math.Min(Math.Max(ReceiptNo.NumLong, 1), (int)numNumLong.Maximum);
             numCurrNum.Value = Math.Min(Math.Max(currNum, 1), (int)numCurrNum.Maximum);
-            chkOverAgain.Checked = overAgain;
+            chkOverAgain.Checked = ReceiptNo.OverAgain;
             ReceiptHelper.InitTranslate(this);
         }
 

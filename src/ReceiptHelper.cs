@@ -31,17 +31,37 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 已注册可以一直开单；未注册时单据（含回收站）少于 TRIAL_COUNT 张才可以开单，否则提示原因
+        /// 已注册可以一直开单；未注册时单据（含回收站）加上要保存的 count 张不超过 TRIAL_COUNT 张才可以开单，否则提示原因
         /// </summary>
-        public static bool IsCanAddReceipt()
+        public static bool IsCanAddReceipt(int count = 1)
         {
             if (ALLHelper.IsLoveDollars) return true;
             using (var dt = DBHelper.GetDataTable(new StringBuilder(" select count(*) from tb_ReceiptMain ")))
             {
-                if (Convert.ToInt32(dt.Rows[0][0]) < TRIAL_COUNT) return true;
+                if (Convert.ToInt32(dt.Rows[0][0]) + count <= TRIAL_COUNT) return true;
             }
             MT.Error("未注册版本最多只能保存 " + TRIAL_COUNT + " 张单据，请注册");
             return false;
+        }
+
+        /// <summary>
+        /// 批量开单和导入：模板用的大写金额（简体金额样式）到 TotalBigTmp，其各位到 TotalBig12..1
+        /// </summary>
+        public static void SetTotalBigDigits()
+        {
+            ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total);
+            ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 12);
+            ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 11);
+            ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 10);
+            ReceiptMain.TotalBig9 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 9);
+            ReceiptMain.TotalBig8 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 8);
+            ReceiptMain.TotalBig7 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 7);
+            ReceiptMain.TotalBig6 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 6);
+            ReceiptMain.TotalBig5 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 5);
+            ReceiptMain.TotalBig4 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 4);
+            ReceiptMain.TotalBig3 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 3);
+            ReceiptMain.TotalBig2 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 2);
+            ReceiptMain.TotalBig1 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 1);
         }
         #endregion
 
@@ -51,15 +71,7 @@ namespace Avatar
         /// </summary>
         public static void InitTranslate(Form form)
         {
-            var words = new Dictionary<string, string>();
-            using (var dt = DBHelper.GetDataTable(new StringBuilder(" select Source, Target from tb_Translate ")))
-            {
-                foreach (DataRow row in dt.Rows)
-                {
-                    string source = row["Source"].ToString();
-                    if (source.Length > 0 && !words.ContainsKey(source)) words.Add(source, row["Target"].ToString());
-                }
-            }
+            var words = GetTranslate();
             if (words.Count == 0) return;
 
             TranslateControl(form, words);
@@ -73,6 +85,23 @@ namespace Avatar
                     foreach (BarItem item in manager.Items) item.Caption = Translate(item.Caption, words);
                 }
             }
+        }
+
+        /// <summary>
+        /// 数据字典：原名称 → 新名称
+        /// </summary>
+        public static Dictionary<string, string> GetTranslate()
+        {
+            var words = new Dictionary<string, string>();
+            using (var dt = DBHelper.GetDataTable(new StringBuilder(" select Source, Target from tb_Translate ")))
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    string source = row["Source"].ToString();
+                    if (source.Length > 0 && !words.ContainsKey(source)) words.Add(source, row["Target"].ToString());
+                }
+            }
+            return words;
         }
 
         private static string Translate(string text, Dictionary<string, string> words)

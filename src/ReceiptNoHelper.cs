@@ -61,22 +61,12 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 读取编号设置；还没有保存过设置时用默认值（无前缀、yyyyMMdd、4 位）
+        /// 读取编号设置（schema.sql 建库时写入默认值：无前缀、yyyyMMdd、4 位）
         /// </summary>
-        private static void LoadReceiptNo()
+        public static void LoadReceiptNo()
         {
             using (var dt = DBHelper.GetDataTable(new StringBuilder(" select * from tb_ReceiptNo where Id = 1 ")))
             {
-                if (dt.Rows.Count == 0)
-                {
-                    ReceiptNo.Prefix = "";
-                    ReceiptNo.DateFormat = "yyyyMMdd";
-                    ReceiptNo.NumLong = 4;
-                    ReceiptNo.CurrNum = 1;
-                    ReceiptNo.CurrDay = 0;
-                    ReceiptNo.OverAgain = false;
-                    return;
-                }
                 DataRow row = dt.Rows[0];
                 ReceiptNo.Prefix = row["Prefix"].ToString();
                 ReceiptNo.DateFormat = row["DateFormat"].ToString();

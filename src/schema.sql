@@ -58,6 +58,7 @@ create table tb_Translate (Id INTEGER PRIMARY KEY, Source TEXT, Target TEXT);
 create table tb_ReceiptNo (Id INTEGER PRIMARY KEY, Prefix TEXT, DateFormat TEXT, NumLong INTEGER, CurrNum INTEGER, CurrDay INTEGER, OverAgain TEXT);
 create table tb_Company (Id INTEGER PRIMARY KEY, Content TEXT);
 insert into tb_User (Id, Username, Password, Power) values (1, 'admin', 'admin', '管理员');
+insert into tb_ReceiptNo (Id, Prefix, DateFormat, NumLong, CurrNum, CurrDay, OverAgain) values (1, '', 'yyyyMMdd', 4, 1, 0, 'False');
 insert into tb_Template (Id, Title, IsDefault, Content) values (1, '默认模板', 'True', 'Company 20 10
 ReceiptNo 140 18
 ReceiptDate 20 18

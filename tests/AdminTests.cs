@@ -132,7 +132,7 @@ namespace Avatar.Tests
         {
             TestUtil.Reset();
             string yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
-            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptNo values (1, 'X', 'yyyyMMdd', 4, 57, " + yesterday + ", 'True')"));
+            DBHelper.Insert(new StringBuilder("insert or replace into tb_ReceiptNo values (1, 'X', 'yyyyMMdd', 4, 57, " + yesterday + ", 'True')"));
             var main = TestUtil.OpenMain();
             TestUtil.ClickMenu(main, "单据编号");
             var frm = TestUtil.Open<FrmReceiptNo>();
@@ -161,7 +161,8 @@ namespace Avatar.Tests
         public void ImportReceipts_RowWithoutAmountSkipped_OthersListedWithRunningNumbers()
         {
             TestUtil.Reset();
-            string file = TempFile("交款单位,收款方式,收款事由,金额\n甲公司,现金,房租,100.5\n乙公司,转账,水费,\n丙公司,现金,\"电费,三月\",30\n");
+            DBHelper.Insert(new StringBuilder("insert into tb_Translate values (1, '交款单位', '付款单位')"));
+            string file = TempFile("付款单位,收款方式,收款事由,金额\n甲公司,现金,房租,100.5\n乙公司,转账,水费,\n丙公司,现金,\"电费,三月\",30\n");
             var main = TestUtil.OpenMain();
             TestUtil.ClickMenu(main, "批量导入收据");
             var frm = TestUtil.Open<FrmReceiptImport>();
@@ -174,7 +175,7 @@ namespace Avatar.Tests
             Assert.Equal(new[] { Today + "0002 丙公司 电费,三月 30 批量导入", Today + "0001 甲公司 房租 100.5 批量导入" },
                 list.Select(r => r.Cells["ReceiptNo"].Value + " " + r.Cells["Payer"].Value + " " + r.Cells["Reason1"].Value
                     + " " + Convert.ToDecimal(r.Cells["Total"].Value) + " " + r.Cells["Status"].Value));
-            Assert.Equal("30", TestUtil.Scalar("select Total2 || Total1 from tb_ReceiptMain where Payer = '丙公司'"));
+            Assert.Equal("30 叁零零零零", TestUtil.Scalar("select Total2 || Total1 || ' ' || TotalBig6 || TotalBig5 || TotalBig4 || TotalBig3 || TotalBig2 || TotalBig1 from tb_ReceiptMain where Payer = '丙公司'"));
         }
 
         [Fact]

@@ -84,11 +84,18 @@ namespace Avatar.Tests
         {
             TestUtil.Reset();
             Sql("insert into tb_ReceiptMain (Id, ReceiptNo) values "
-                + string.Join(",", Enumerable.Range(1, ReceiptHelper.TRIAL_COUNT).Select(i => "(" + i + ", 'T" + i + "')")));
+                + string.Join(",", Enumerable.Range(1, ReceiptHelper.TRIAL_COUNT - 1).Select(i => "(" + i + ", 'T" + i + "')")));
             TestUtil.OpenMain();
             TestUtil.Get<TextEdit>(FrmEdit.Instance, "txtTotal").Text = "5";
             TestUtil.Click(FrmEdit.Instance, "btnAdd");
+            Assert.Equal("20", Value("select count(*) from tb_ReceiptMain"));
+            //the refused save must not preview the receipt saved before it
+            Form preview = null;
+            TestUtil.OnDialog = f => { preview = f; f.Close(); };
+            TestUtil.Get<TextEdit>(FrmEdit.Instance, "txtTotal").Text = "5";
+            TestUtil.Click(FrmEdit.Instance, "btnAdd_Preview");
             Assert.Contains("未注册版本最多只能保存 20 张单据，请注册", TestUtil.Messages);
+            Assert.Null(preview);
             Assert.Equal("20", Value("select count(*) from tb_ReceiptMain"));
         }
 
@@ -166,7 +173,11 @@ namespace Avatar.Tests
             TestUtil.ClickMenu(main, "批量开单");
             Assert.Equal("付款单位", TestUtil.Get<DataGridView>(TestUtil.Open<FrmBatchCreate>(), "dgvMain").Columns["Payer"].HeaderText);
             TestUtil.ClickMenu(main, "交款单位");
-            Assert.Equal("付款单位", TestUtil.Open<FrmPayer>().Text);
+            var payer = TestUtil.Open<FrmPayer>();
+            Assert.Equal("付款单位", payer.Text);
+            TestUtil.Click(payer, "btnAdd");
+            Assert.Equal("请填写付款单位", TestUtil.Get<LabelControl>(payer, "lblMsg").Text);
+            Assert.Equal("付款单位", TestUtil.Get<DevExpress.XtraLayout.LayoutControlItem>(payer, "itemContent").Text);
             main.Dispose();
             main = TestUtil.OpenMain();
             Assert.NotNull(TestUtil.FindItem(main, "付款单位"));
@@ -227,7 +238,7 @@ namespace Avatar.Tests
             Sql("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, '" + Today + "0001')");
             Assert.Equal(Today + "0002", ReceiptNoHelper.GetReceiptNo());
 
-            Sql("insert into tb_ReceiptNo values (1, 'SJ', 'yyyyMMdd', 2, 99, " + Today + ", 'True');"
+            Sql("insert or replace into tb_ReceiptNo values (1, 'SJ', 'yyyyMMdd', 2, 99, " + Today + ", 'True');"
                 + "insert into tb_ReceiptMain (Id, ReceiptNo) values (2, 'SJ" + Today + "99')");
             Assert.Equal("SJ" + Today + "100", ReceiptNoHelper.GetReceiptNo());
             Assert.Equal("3,100", Value("select NumLong || ',' || CurrNum from tb_ReceiptNo"));

@@ -138,6 +138,9 @@ namespace Avatar.Tests
             TestUtil.Click(bin, "btnDelete");
             Assert.Empty(Column(dgv, "Payer"));
             Assert.Equal("甲公司", Str("select group_concat(Payer) from tb_ReceiptMain"));
+            //the number of the receipt deleted for good is not handed out again
+            Save("丙公司", "300");
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "0004", FrmEdit.Instance.lblReceiptNo.Text);
         }
 
         [Fact]
@@ -261,26 +264,47 @@ namespace Avatar.Tests
         public void BatchCreate_SavesFilledRowsWithRunningNumbers_PreviewShowsThem()
         {
             TestUtil.Reset();
-            TestUtil.ClickMenu(TestUtil.OpenMain(), "批量开单");
+            var main = TestUtil.OpenMain();
+            Save("戊", "12");
+            TestUtil.ClickMenu(main, "批量开单");
             var frm = TestUtil.Open<FrmBatchCreate>();
-            var rows = new[] { "甲:10", "乙:20.5", "丙:", "丁:30" };
-            for (int i = 0; i < rows.Length; i++)
+            Action<string[]> fill = rows =>
             {
-                frm.dgvMain.Rows[i].Cells["Payer"].Value = rows[i].Split(':')[0];
-                frm.dgvMain.Rows[i].Cells["Total"].Value = rows[i].Split(':')[1];
-            }
+                for (int i = 0; i < rows.Length; i++)
+                {
+                    frm.dgvMain.Rows[i].Cells["Payer"].Value = rows[i].Split(':')[0];
+                    frm.dgvMain.Rows[i].Cells["Total"].Value = rows[i].Split(':')[1];
+                }
+            };
+            fill(new[] { "甲:3000.25", "乙:9", "丙:", "丁:30" });
             TestUtil.Click(frm, "btnAdd");
             Assert.Contains("保存成功，可在【开单记录】界面继续打印", TestUtil.Messages);
-            var no = long.Parse(Str("select min(ReceiptNo) from tb_ReceiptMain"));
-            Assert.Equal(string.Format("甲 {0} 批量开单,乙 {1} 批量开单,丁 {2} 批量开单", no, no + 1, no + 2),
-                Str("select group_concat(Payer || ' ' || ReceiptNo || ' ' || Status) from (select * from tb_ReceiptMain order by ReceiptNo)"));
-            Assert.Equal(3, TestUtil.Get<DataGridView>(FrmList.Instance, "dgv").Rows.Count);
+            var no = long.Parse(Str("select min(ReceiptNo) from tb_ReceiptMain where Status = '批量开单'"));
+            var big = string.Join(" || ", Enumerable.Range(1, 12).Reverse().Select(p => "TotalBig" + p));
+            Assert.Equal(string.Format("甲 {0} 叁零零零贰伍零,乙 {1} 玖零零零,丁 {2} 叁零零零零", no, no + 1, no + 2),
+                Str("select group_concat(Payer || ' ' || ReceiptNo || ' ' || " + big + ") from (select * from tb_ReceiptMain where Status = '批量开单' order by ReceiptNo)"));
+            Assert.Equal(4, TestUtil.Get<DataGridView>(FrmList.Instance, "dgv").Rows.Count);
 
             Form preview = null;
             TestUtil.OnDialog = f => { preview = f; f.Close(); };
+            RightClick(frm, 0);
+            TestUtil.ClickPopup(TestUtil.Get<PopupMenu>(frm, "pmColumn"), "清空全部行内容");
+            TestUtil.Click(frm, "btnAdd_Preview");
+            Assert.Null(preview);
+            fill(new[] { "甲:10", "乙:20.5", "丙:", "丁:30" });
             TestUtil.Click(frm, "btnAdd_Preview");
             Assert.IsType<PrintPreviewDialog>(preview);
             Assert.Equal(3, ReceiptMain.Id.Split(',').Length);
+
+            //unregistered with 14 stored: 7 more rows would pass the trial allowance of 20, 6 fit
+            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, 'T1'), (2, 'T2'), (3, 'T3'), (4, 'T4'), (5, 'T5'), (6, 'T6'), (7, 'T7')"));
+            fill(Enumerable.Range(1, 7).Select(i => "甲:" + i).ToArray());
+            TestUtil.Click(frm, "btnAdd");
+            Assert.Contains("未注册版本最多只能保存 20 张单据，请注册", TestUtil.Messages);
+            Assert.Equal("14", Str("select count(*) from tb_ReceiptMain"));
+            frm.dgvMain.Rows[6].Cells["Total"].Value = "";
+            TestUtil.Click(frm, "btnAdd");
+            Assert.Equal("20", Str("select count(*) from tb_ReceiptMain"));
         }
     }
 }
