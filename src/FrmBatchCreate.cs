@@ -394,6 +394,7 @@ namespace Avatar
                 ReceiptMain.Creator = CurrentUser.Username;
                 ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
+                ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total);
                 ReceiptHelper.SetTotalBigDigits();
                 // Each of these fields takes the digit at one position of the total, from position
                 // 15 down to position 1.

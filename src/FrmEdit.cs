@@ -144,18 +144,7 @@ namespace Avatar
             
             // TotalBigTmp is set in txtTotal_TextChanged, not here, so these digits reflect the
             // last text change and the current conversion type. Positions run from 12 down to 1.
-            ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 12);
-            ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 11);
-            ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 10);
-            ReceiptMain.TotalBig9  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 9);
-            ReceiptMain.TotalBig8  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 8);
-            ReceiptMain.TotalBig7  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 7);
-            ReceiptMain.TotalBig6  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 6);
-            ReceiptMain.TotalBig5  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 5);
-            ReceiptMain.TotalBig4  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 4);
-            ReceiptMain.TotalBig3  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 3);
-            ReceiptMain.TotalBig2  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 2);
-            ReceiptMain.TotalBig1  = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 1);
+            ReceiptHelper.SetTotalBigDigits();
 
             ReceiptMain.Status = cbbStatus.Text;
             ReceiptMain.DataLastEditor = CurrentUser.Username;

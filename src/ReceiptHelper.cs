@@ -45,11 +45,10 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 批量开单和导入：模板用的大写金额（简体金额样式）到 TotalBigTmp，其各位到 TotalBig12..1
+        /// 模板用的大写金额 TotalBigTmp 的各位到 TotalBig12..1
         /// </summary>
         public static void SetTotalBigDigits()
         {
-            ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total);
             ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 12);
             ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 11);
             ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 10);
