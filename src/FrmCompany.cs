@@ -12,9 +12,9 @@ namespace Avatar
     /// </summary>
     public class FrmCompany : XtraForm
     {
-        private Label lblCompany;
-        private TextBox txtCompany;
-        private Button btnSave;
+        private LabelControl lblCompany;
+        private TextEdit txtCompany;
+        private SimpleButton btnSave;
         private IContainer components = null;
 
         public FrmCompany()
@@ -53,9 +53,9 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblCompany = new Label();
-            this.txtCompany = new TextBox();
-            this.btnSave = new Button();
+            this.lblCompany = new LabelControl();
+            this.txtCompany = new TextEdit();
+            this.btnSave = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblCompany

@@ -12,13 +12,13 @@ namespace Avatar
     /// </summary>
     public class FrmEditPassword : XtraForm
     {
-        private Label lblOld;
-        private Label lblNew;
-        private Label lblConfirm;
-        private TextBox txtOld;
-        private TextBox txtNew;
-        private TextBox txtConfirm;
-        private Button btnSave;
+        private LabelControl lblOld;
+        private LabelControl lblNew;
+        private LabelControl lblConfirm;
+        private TextEdit txtOld;
+        private TextEdit txtNew;
+        private TextEdit txtConfirm;
+        private SimpleButton btnSave;
         private IContainer components = null;
 
         public FrmEditPassword()
@@ -82,13 +82,13 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblOld = new Label();
-            this.lblNew = new Label();
-            this.lblConfirm = new Label();
-            this.txtOld = new TextBox();
-            this.txtNew = new TextBox();
-            this.txtConfirm = new TextBox();
-            this.btnSave = new Button();
+            this.lblOld = new LabelControl();
+            this.lblNew = new LabelControl();
+            this.lblConfirm = new LabelControl();
+            this.txtOld = new TextEdit();
+            this.txtNew = new TextEdit();
+            this.txtConfirm = new TextEdit();
+            this.btnSave = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblOld
@@ -102,7 +102,7 @@ namespace Avatar
             // 
             this.txtOld.Location = new Point(115, 20);
             this.txtOld.Name = "txtOld";
-            this.txtOld.PasswordChar = '*';
+            this.txtOld.Properties.PasswordChar = '*';
             this.txtOld.Size = new Size(200, 24);
             this.txtOld.TabIndex = 0;
             // 
@@ -117,7 +117,7 @@ namespace Avatar
             // 
             this.txtNew.Location = new Point(115, 60);
             this.txtNew.Name = "txtNew";
-            this.txtNew.PasswordChar = '*';
+            this.txtNew.Properties.PasswordChar = '*';
             this.txtNew.Size = new Size(200, 24);
             this.txtNew.TabIndex = 1;
             // 
@@ -132,7 +132,7 @@ namespace Avatar
             // 
             this.txtConfirm.Location = new Point(115, 100);
             this.txtConfirm.Name = "txtConfirm";
-            this.txtConfirm.PasswordChar = '*';
+            this.txtConfirm.Properties.PasswordChar = '*';
             this.txtConfirm.Size = new Size(200, 24);
             this.txtConfirm.TabIndex = 2;
             // 

@@ -12,12 +12,12 @@ namespace Avatar
     /// </summary>
     public class FrmLogin : XtraForm
     {
-        private Label lblUsername;
-        private Label lblPassword;
-        private TextBox txtUsername;
-        private TextBox txtPassword;
-        private Button btnLogin;
-        private Button btnExit;
+        private LabelControl lblUsername;
+        private LabelControl lblPassword;
+        private TextEdit txtUsername;
+        private TextEdit txtPassword;
+        private SimpleButton btnLogin;
+        private SimpleButton btnExit;
 
         public FrmLogin()
         {
@@ -27,10 +27,10 @@ namespace Avatar
         //登录
         private void btnLogin_Click(object sender, EventArgs e)
         {
-            StringBuilder sql = new StringBuilder();
-            sql.Append("select Username, Power from tb_User where Username = " + DBHelper.Param(txtUsername.Text.Trim()));
-            sql.Append(" and Password = " + DBHelper.Param(txtPassword.Text));
-            DataTable dt = DBHelper.GetDataTable(sql);
+            StringBuilder sb = new StringBuilder();
+            sb.Append("select Username, Power from tb_User where Username = " + DBHelper.Param(txtUsername.Text.Trim()));
+            sb.Append(" and Password = " + DBHelper.Param(txtPassword.Text));
+            DataTable dt = DBHelper.GetDataTable(sb);
             if (dt.Rows.Count == 0)
             {
                 MT.Error("用户名或密码错误");
@@ -52,17 +52,16 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblUsername = new Label();
-            this.lblPassword = new Label();
-            this.txtUsername = new TextBox();
-            this.txtPassword = new TextBox();
-            this.btnLogin = new Button();
-            this.btnExit = new Button();
+            this.lblUsername = new LabelControl();
+            this.lblPassword = new LabelControl();
+            this.txtUsername = new TextEdit();
+            this.txtPassword = new TextEdit();
+            this.btnLogin = new SimpleButton();
+            this.btnExit = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblUsername
             // 
-            this.lblUsername.AutoSize = true;
             this.lblUsername.Location = new Point(30, 33);
             this.lblUsername.Name = "lblUsername";
             this.lblUsername.Text = "用户名";
@@ -76,7 +75,6 @@ namespace Avatar
             // 
             // lblPassword
             // 
-            this.lblPassword.AutoSize = true;
             this.lblPassword.Location = new Point(30, 73);
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Text = "密  码";
@@ -85,7 +83,7 @@ namespace Avatar
             // 
             this.txtPassword.Location = new Point(100, 70);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '*';
+            this.txtPassword.Properties.PasswordChar = '*';
             this.txtPassword.Size = new Size(180, 23);
             this.txtPassword.TabIndex = 1;
             // 

@@ -14,10 +14,10 @@ namespace Avatar
     /// </summary>
     public class FrmPayerImport : XtraForm
     {
-        private Label lblFile;
-        private TextBox txtFile;
-        private Button btnSelect;
-        private Button btnImport;
+        private LabelControl lblFile;
+        private TextEdit txtFile;
+        private SimpleButton btnSelect;
+        private SimpleButton btnImport;
         private IContainer components = null;
 
         public FrmPayerImport()
@@ -84,10 +84,10 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblFile = new Label();
-            this.txtFile = new TextBox();
-            this.btnSelect = new Button();
-            this.btnImport = new Button();
+            this.lblFile = new LabelControl();
+            this.txtFile = new TextEdit();
+            this.btnSelect = new SimpleButton();
+            this.btnImport = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblFile

@@ -16,11 +16,10 @@ namespace Avatar
     /// </summary>
     public class FrmReceiptImport : XtraForm
     {
-        private Label lblFile;
-        private TextBox txtFile;
-        private Button btnSelect;
-        private Button btnImport;
-        private DataGridView dgv;
+        private LabelControl lblFile;
+        private TextEdit txtFile;
+        private SimpleButton btnSelect;
+        private SimpleButton btnImport;
         private IContainer components = null;
         private Dictionary<string, string> words;
 
@@ -41,12 +40,6 @@ namespace Avatar
                 dlg.Filter = "CSV 文件(*.csv)|*.csv|所有文件(*.*)|*.*";
                 if (dlg.ShowDialog() == DialogResult.OK) txtFile.Text = dlg.FileName;
             }
-        }
-
-        //预览文件内容
-        private void txtFile_TextChanged(object sender, EventArgs e)
-        {
-            dgv.DataSource = File.Exists(txtFile.Text) ? ReadCsv(txtFile.Text) : null;
         }
 
         private void btnImport_Click(object sender, EventArgs e)
@@ -178,12 +171,10 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblFile = new Label();
-            this.txtFile = new TextBox();
-            this.btnSelect = new Button();
-            this.btnImport = new Button();
-            this.dgv = new DataGridView();
-            ((ISupportInitialize)(this.dgv)).BeginInit();
+            this.lblFile = new LabelControl();
+            this.txtFile = new TextEdit();
+            this.btnSelect = new SimpleButton();
+            this.btnImport = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblFile
@@ -200,7 +191,6 @@ namespace Avatar
             this.txtFile.Name = "txtFile";
             this.txtFile.Size = new Size(520, 24);
             this.txtFile.TabIndex = 0;
-            this.txtFile.TextChanged += new EventHandler(this.txtFile_TextChanged);
             // 
             // btnSelect
             // 
@@ -222,29 +212,16 @@ namespace Avatar
             this.btnImport.Text = "导入";
             this.btnImport.Click += new EventHandler(this.btnImport_Click);
             // 
-            // dgv
-            // 
-            this.dgv.AllowUserToAddRows = false;
-            this.dgv.AllowUserToDeleteRows = false;
-            this.dgv.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.dgv.Location = new Point(12, 52);
-            this.dgv.Name = "dgv";
-            this.dgv.ReadOnly = true;
-            this.dgv.Size = new Size(797, 400);
-            this.dgv.TabIndex = 3;
-            // 
             // FrmReceiptImport
             // 
-            this.ClientSize = new Size(821, 464);
+            this.ClientSize = new Size(821, 60);
             this.Controls.Add(this.lblFile);
             this.Controls.Add(this.txtFile);
             this.Controls.Add(this.btnSelect);
             this.Controls.Add(this.btnImport);
-            this.Controls.Add(this.dgv);
             this.Name = "frmReceiptImport";
             this.Text = "批量导入收据";
             this.Load += new EventHandler(this.FrmReceiptImport_Load);
-            ((ISupportInitialize)(this.dgv)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace Avatar
 {
@@ -14,16 +15,16 @@ namespace Avatar
     {
         private const string NO_DATE = "无";
 
-        private Label lblPrefix;
-        private Label lblDateFormat;
-        private Label lblNumLong;
-        private Label lblCurrNum;
-        private TextBox txtPrefix;
-        private ComboBox cbbDateFormat;
+        private LabelControl lblPrefix;
+        private LabelControl lblDateFormat;
+        private LabelControl lblNumLong;
+        private LabelControl lblCurrNum;
+        private TextEdit txtPrefix;
+        private ComboBoxEdit cbbDateFormat;
         private NumericUpDown numNumLong;
         private NumericUpDown numCurrNum;
-        private CheckBox chkOverAgain;
-        private Button btnSave;
+        private CheckEdit chkOverAgain;
+        private SimpleButton btnSave;
         private IContainer components = null;
 
         public FrmReceiptNo()
@@ -40,7 +41,7 @@ namespace Avatar
                 currNum = 1;
 
             txtPrefix.Text = ReceiptNo.Prefix;
-            cbbDateFormat.SelectedIndex = ReceiptNo.DateFormat.Length == 0 ? cbbDateFormat.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Items.IndexOf(ReceiptNo.DateFormat), 0);
+            cbbDateFormat.SelectedIndex = ReceiptNo.DateFormat.Length == 0 ? cbbDateFormat.Properties.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Properties.Items.IndexOf(ReceiptNo.DateFormat), 0);
             numNumLong.Value = Math.Min(Math.Max(ReceiptNo.NumLong, 1), (int)numNumLong.Maximum);
             numCurrNum.Value = Math.Min(Math.Max(currNum, 1), (int)numCurrNum.Maximum);
             chkOverAgain.Checked = ReceiptNo.OverAgain;
@@ -81,16 +82,16 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblPrefix = new Label();
-            this.lblDateFormat = new Label();
-            this.lblNumLong = new Label();
-            this.lblCurrNum = new Label();
-            this.txtPrefix = new TextBox();
-            this.cbbDateFormat = new ComboBox();
+            this.lblPrefix = new LabelControl();
+            this.lblDateFormat = new LabelControl();
+            this.lblNumLong = new LabelControl();
+            this.lblCurrNum = new LabelControl();
+            this.txtPrefix = new TextEdit();
+            this.cbbDateFormat = new ComboBoxEdit();
             this.numNumLong = new NumericUpDown();
             this.numCurrNum = new NumericUpDown();
-            this.chkOverAgain = new CheckBox();
-            this.btnSave = new Button();
+            this.chkOverAgain = new CheckEdit();
+            this.btnSave = new SimpleButton();
             ((ISupportInitialize)(this.numNumLong)).BeginInit();
             ((ISupportInitialize)(this.numCurrNum)).BeginInit();
             this.SuspendLayout();
@@ -118,8 +119,8 @@ namespace Avatar
             // 
             // cbbDateFormat
             // 
-            this.cbbDateFormat.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbbDateFormat.Items.AddRange(new object[] { "yyyyMMdd", "yyMMdd", "yyyyMM", NO_DATE });
+            this.cbbDateFormat.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            this.cbbDateFormat.Properties.Items.AddRange(new object[] { "yyyyMMdd", "yyMMdd", "yyyyMM", NO_DATE });
             this.cbbDateFormat.Location = new Point(115, 60);
             this.cbbDateFormat.Name = "cbbDateFormat";
             this.cbbDateFormat.Size = new Size(150, 24);
@@ -165,7 +166,7 @@ namespace Avatar
             this.chkOverAgain.Name = "chkOverAgain";
             this.chkOverAgain.Size = new Size(200, 24);
             this.chkOverAgain.TabIndex = 4;
-            this.chkOverAgain.Text = "每天从 1 重新编号";
+            this.chkOverAgain.Properties.Caption = "每天从 1 重新编号";
             // 
             // btnSave
             // 

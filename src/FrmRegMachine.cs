@@ -10,12 +10,12 @@ namespace Avatar
     /// </summary>
     public class FrmRegMachine : XtraForm
     {
-        private Label lblMachineCode;
-        private Label lblRegCode;
-        private TextBox txtMachineCode;
-        private TextBox txtRegCode;
-        private Button btnReg;
-        private Button btnClose;
+        private LabelControl lblMachineCode;
+        private LabelControl lblRegCode;
+        private TextEdit txtMachineCode;
+        private TextEdit txtRegCode;
+        private SimpleButton btnReg;
+        private SimpleButton btnClose;
 
         public FrmRegMachine()
         {
@@ -47,17 +47,16 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblMachineCode = new Label();
-            this.lblRegCode = new Label();
-            this.txtMachineCode = new TextBox();
-            this.txtRegCode = new TextBox();
-            this.btnReg = new Button();
-            this.btnClose = new Button();
+            this.lblMachineCode = new LabelControl();
+            this.lblRegCode = new LabelControl();
+            this.txtMachineCode = new TextEdit();
+            this.txtRegCode = new TextEdit();
+            this.btnReg = new SimpleButton();
+            this.btnClose = new SimpleButton();
             this.SuspendLayout();
             // 
             // lblMachineCode
             // 
-            this.lblMachineCode.AutoSize = true;
             this.lblMachineCode.Location = new Point(20, 33);
             this.lblMachineCode.Name = "lblMachineCode";
             this.lblMachineCode.Text = "机器码";
@@ -66,13 +65,12 @@ namespace Avatar
             // 
             this.txtMachineCode.Location = new Point(90, 30);
             this.txtMachineCode.Name = "txtMachineCode";
-            this.txtMachineCode.ReadOnly = true;
+            this.txtMachineCode.Properties.ReadOnly = true;
             this.txtMachineCode.Size = new Size(260, 23);
             this.txtMachineCode.TabIndex = 0;
             // 
             // lblRegCode
             // 
-            this.lblRegCode.AutoSize = true;
             this.lblRegCode.Location = new Point(20, 73);
             this.lblRegCode.Name = "lblRegCode";
             this.lblRegCode.Text = "注册码";

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace Avatar
 {
@@ -11,11 +12,11 @@ namespace Avatar
     /// </summary>
     public class FrmSetting : XtraForm
     {
-        private Label lblMainRows;
-        private Label lblCNType;
+        private LabelControl lblMainRows;
+        private LabelControl lblCNType;
         private NumericUpDown numMainRows;
-        private ComboBox cbbCNType;
-        private Button btnSave;
+        private ComboBoxEdit cbbCNType;
+        private SimpleButton btnSave;
         private IContainer components = null;
 
         public FrmSetting()
@@ -26,7 +27,7 @@ namespace Avatar
         private void FrmSetting_Load(object sender, EventArgs e)
         {
             // 与 FrmBatchCreate、FrmEdit 读取时的默认值一致
-            int rows = IniHelper.GetInt("Main", "MainRows", 20, null);
+            int rows = IniHelper.GetInt("Main", "MainRows", 20);
             numMainRows.Value = Math.Min(Math.Max(rows, (int)numMainRows.Minimum), (int)numMainRows.Maximum);
             cbbCNType.SelectedIndex = Math.Min(Math.Max(IniHelper.GetInt("Main", "CNType", 0), 0), 3);
             ReceiptHelper.InitTranslate(this);
@@ -55,11 +56,11 @@ namespace Avatar
 
         private void InitializeComponent()
         {
-            this.lblMainRows = new Label();
-            this.lblCNType = new Label();
+            this.lblMainRows = new LabelControl();
+            this.lblCNType = new LabelControl();
             this.numMainRows = new NumericUpDown();
-            this.cbbCNType = new ComboBox();
-            this.btnSave = new Button();
+            this.cbbCNType = new ComboBoxEdit();
+            this.btnSave = new SimpleButton();
             ((ISupportInitialize)(this.numMainRows)).BeginInit();
             this.SuspendLayout();
             // 
@@ -89,9 +90,9 @@ namespace Avatar
             // 
             // cbbCNType
             // 
-            this.cbbCNType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cbbCNType.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             // 顺序与开单界面的 cbbCNType 一致
-            this.cbbCNType.Items.AddRange(new object[] { "简体金额", "简体整数", "繁体金额", "繁体整数" });
+            this.cbbCNType.Properties.Items.AddRange(new object[] { "简体金额", "简体整数", "繁体金额", "繁体整数" });
             this.cbbCNType.Location = new Point(135, 60);
             this.cbbCNType.Name = "cbbCNType";
             this.cbbCNType.Size = new Size(120, 24);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace Avatar
 {
@@ -13,15 +14,15 @@ namespace Avatar
     public class FrmStat : XtraForm
     {
         private Panel pnlTop;
-        private Label lblFrom;
-        private Label lblTo;
-        private Label lblGroup;
+        private LabelControl lblFrom;
+        private LabelControl lblTo;
+        private LabelControl lblGroup;
         private DateTimePicker dtpFrom;
         private DateTimePicker dtpTo;
-        private ComboBox cboGroup;
-        private Button btnStat;
+        private ComboBoxEdit cbbGroup;
+        private SimpleButton btnStat;
         private DataGridView dgv;
-        private Label lblTotal;
+        private LabelControl lblTotal;
 
         //统计方式及对应的分组字段
         private readonly string[] groupNames = { "交款单位", "收款方式", "收款事由", "开单人", "日期" };
@@ -38,23 +39,23 @@ namespace Avatar
             DateTime today = DateTime.Today;
             dtpFrom.Value = new DateTime(today.Year, today.Month, 1);
             dtpTo.Value = dtpFrom.Value.AddMonths(1).AddDays(-1);
-            cboGroup.Items.AddRange(groupNames);
-            cboGroup.SelectedIndex = 0;
+            cbbGroup.Properties.Items.AddRange(groupNames);
+            cbbGroup.SelectedIndex = 0;
             ReceiptHelper.InitTranslate(this);
         }
 
         //统计
         private void btnStat_Click(object sender, EventArgs e)
         {
-            int index = Math.Max(cboGroup.SelectedIndex, 0);
+            int index = Math.Max(cbbGroup.SelectedIndex, 0);
             string column = groupColumns[index];
-            StringBuilder sql = new StringBuilder();
-            sql.Append("select " + column + " as \"" + groupNames[index] + "\", count(*) as \"单据数\",");
-            sql.Append(" cast(ifnull(sum(Total), 0) as REAL) as \"金额合计\" from tb_ReceiptMain");
-            sql.Append(" where IsDeleted = 0 and ReceiptDate between " + DBHelper.Param(dtpFrom.Value.ToString("yyyy-MM-dd") + " 00:00:00"));
-            sql.Append(" and " + DBHelper.Param(dtpTo.Value.ToString("yyyy-MM-dd") + " 23:59:59"));
-            sql.Append(" group by " + column + " order by " + column);
-            DataTable dt = DBHelper.GetDataTable(sql);
+            StringBuilder sb = new StringBuilder();
+            sb.Append("select " + column + " as \"" + groupNames[index] + "\", count(*) as \"单据数\",");
+            sb.Append(" cast(ifnull(sum(Total), 0) as REAL) as \"金额合计\" from tb_ReceiptMain");
+            sb.Append(" where IsDeleted = 0 and ReceiptDate between " + DBHelper.Param(dtpFrom.Value.ToString("yyyy-MM-dd") + " 00:00:00"));
+            sb.Append(" and " + DBHelper.Param(dtpTo.Value.ToString("yyyy-MM-dd") + " 23:59:59"));
+            sb.Append(" group by " + column + " order by " + column);
+            DataTable dt = DBHelper.GetDataTable(sb);
 
             dgv.DataSource = dt;
             if (dgv.Columns.Count == 3) dgv.Columns[2].DefaultCellStyle.Format = "0.00";
@@ -73,15 +74,15 @@ namespace Avatar
         private void InitializeComponent()
         {
             this.pnlTop = new Panel();
-            this.lblFrom = new Label();
-            this.lblTo = new Label();
-            this.lblGroup = new Label();
+            this.lblFrom = new LabelControl();
+            this.lblTo = new LabelControl();
+            this.lblGroup = new LabelControl();
             this.dtpFrom = new DateTimePicker();
             this.dtpTo = new DateTimePicker();
-            this.cboGroup = new ComboBox();
-            this.btnStat = new Button();
+            this.cbbGroup = new ComboBoxEdit();
+            this.btnStat = new SimpleButton();
             this.dgv = new DataGridView();
-            this.lblTotal = new Label();
+            this.lblTotal = new LabelControl();
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
@@ -93,7 +94,7 @@ namespace Avatar
             this.pnlTop.Controls.Add(this.lblTo);
             this.pnlTop.Controls.Add(this.dtpTo);
             this.pnlTop.Controls.Add(this.lblGroup);
-            this.pnlTop.Controls.Add(this.cboGroup);
+            this.pnlTop.Controls.Add(this.cbbGroup);
             this.pnlTop.Controls.Add(this.btnStat);
             this.pnlTop.Dock = DockStyle.Top;
             this.pnlTop.Name = "pnlTop";
@@ -101,7 +102,6 @@ namespace Avatar
             // 
             // lblFrom
             // 
-            this.lblFrom.AutoSize = true;
             this.lblFrom.Location = new Point(10, 15);
             this.lblFrom.Name = "lblFrom";
             this.lblFrom.Text = "开始日期";
@@ -116,7 +116,6 @@ namespace Avatar
             // 
             // lblTo
             // 
-            this.lblTo.AutoSize = true;
             this.lblTo.Location = new Point(205, 15);
             this.lblTo.Name = "lblTo";
             this.lblTo.Text = "结束日期";
@@ -131,18 +130,17 @@ namespace Avatar
             // 
             // lblGroup
             // 
-            this.lblGroup.AutoSize = true;
             this.lblGroup.Location = new Point(400, 15);
             this.lblGroup.Name = "lblGroup";
             this.lblGroup.Text = "统计方式";
             // 
-            // cboGroup
+            // cbbGroup
             // 
-            this.cboGroup.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboGroup.Location = new Point(465, 11);
-            this.cboGroup.Name = "cboGroup";
-            this.cboGroup.Size = new Size(110, 23);
-            this.cboGroup.TabIndex = 2;
+            this.cbbGroup.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            this.cbbGroup.Location = new Point(465, 11);
+            this.cbbGroup.Name = "cbbGroup";
+            this.cbbGroup.Size = new Size(110, 23);
+            this.cbbGroup.TabIndex = 2;
             // 
             // btnStat
             // 
@@ -166,6 +164,7 @@ namespace Avatar
             // 
             // lblTotal
             // 
+            this.lblTotal.AutoSizeMode = LabelAutoSizeMode.None;
             this.lblTotal.Dock = DockStyle.Bottom;
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new Size(760, 28);

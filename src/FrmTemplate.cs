@@ -15,7 +15,7 @@ namespace Avatar
         private LabelControl lblTitle;
         private TextEdit txtTitle;
         private LabelControl lblContent;
-        private TextBox txtContent;
+        private TextEdit txtContent;
         private FlowLayoutPanel pnlButtons;
         private SimpleButton btnAdd;
         private SimpleButton btnEdit;
@@ -152,7 +152,7 @@ namespace Avatar
             this.lblTitle = new LabelControl();
             this.txtTitle = new TextEdit();
             this.lblContent = new LabelControl();
-            this.txtContent = new TextBox();
+            this.txtContent = new TextEdit();
             this.pnlButtons = new FlowLayoutPanel();
             this.btnAdd = new SimpleButton();
             this.btnEdit = new SimpleButton();

@@ -13,14 +13,14 @@ namespace Avatar
     public class FrmTranslate : XtraForm
     {
         private Panel pnlEdit;
-        private Label lblSource;
-        private Label lblTarget;
-        private TextBox txtSource;
-        private TextBox txtTarget;
-        private Button btnAdd;
-        private Button btnEdit;
-        private Button btnDelete;
-        private Label lblMsg;
+        private LabelControl lblSource;
+        private LabelControl lblTarget;
+        private TextEdit txtSource;
+        private TextEdit txtTarget;
+        private SimpleButton btnAdd;
+        private SimpleButton btnEdit;
+        private SimpleButton btnDelete;
+        private LabelControl lblMsg;
         private DataGridView dgv;
         private string selectedId = "";
 
@@ -140,14 +140,14 @@ namespace Avatar
         private void InitializeComponent()
         {
             this.pnlEdit = new Panel();
-            this.lblSource = new Label();
-            this.lblTarget = new Label();
-            this.txtSource = new TextBox();
-            this.txtTarget = new TextBox();
-            this.btnAdd = new Button();
-            this.btnEdit = new Button();
-            this.btnDelete = new Button();
-            this.lblMsg = new Label();
+            this.lblSource = new LabelControl();
+            this.lblTarget = new LabelControl();
+            this.txtSource = new TextEdit();
+            this.txtTarget = new TextEdit();
+            this.btnAdd = new SimpleButton();
+            this.btnEdit = new SimpleButton();
+            this.btnDelete = new SimpleButton();
+            this.lblMsg = new LabelControl();
             this.dgv = new DataGridView();
             this.pnlEdit.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgv)).BeginInit();
@@ -163,14 +163,12 @@ namespace Avatar
             // 
             // lblSource / txtSource / lblTarget / txtTarget
             // 
-            this.lblSource.AutoSize = true;
             this.lblSource.Location = new Point(12, 15);
             this.lblSource.Name = "lblSource";
             this.lblSource.Text = "原名称";
             this.txtSource.Location = new Point(70, 12);
             this.txtSource.Name = "txtSource";
             this.txtSource.Size = new Size(160, 24);
-            this.lblTarget.AutoSize = true;
             this.lblTarget.Location = new Point(245, 15);
             this.lblTarget.Name = "lblTarget";
             this.lblTarget.Text = "新名称";
@@ -198,7 +196,6 @@ namespace Avatar
             // 
             // lblMsg
             // 
-            this.lblMsg.AutoSize = true;
             this.lblMsg.ForeColor = Color.Red;
             this.lblMsg.Location = new Point(280, 50);
             this.lblMsg.Name = "lblMsg";

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 
 namespace Avatar
 {
@@ -13,15 +14,15 @@ namespace Avatar
     public class FrmUser : XtraForm
     {
         private DataGridView dgv;
-        private Label lblUsername;
-        private Label lblPassword;
-        private Label lblPower;
-        private TextBox txtUsername;
-        private TextBox txtPassword;
-        private ComboBox cbbPower;
-        private Button btnAdd;
-        private Button btnEdit;
-        private Button btnDelete;
+        private LabelControl lblUsername;
+        private LabelControl lblPassword;
+        private LabelControl lblPower;
+        private TextEdit txtUsername;
+        private TextEdit txtPassword;
+        private ComboBoxEdit cbbPower;
+        private SimpleButton btnAdd;
+        private SimpleButton btnEdit;
+        private SimpleButton btnDelete;
         private IContainer components = null;
 
         //选中行的用户 Id
@@ -184,15 +185,15 @@ namespace Avatar
         private void InitializeComponent()
         {
             this.dgv = new DataGridView();
-            this.lblUsername = new Label();
-            this.lblPassword = new Label();
-            this.lblPower = new Label();
-            this.txtUsername = new TextBox();
-            this.txtPassword = new TextBox();
-            this.cbbPower = new ComboBox();
-            this.btnAdd = new Button();
-            this.btnEdit = new Button();
-            this.btnDelete = new Button();
+            this.lblUsername = new LabelControl();
+            this.lblPassword = new LabelControl();
+            this.lblPower = new LabelControl();
+            this.txtUsername = new TextEdit();
+            this.txtPassword = new TextEdit();
+            this.cbbPower = new ComboBoxEdit();
+            this.btnAdd = new SimpleButton();
+            this.btnEdit = new SimpleButton();
+            this.btnDelete = new SimpleButton();
             ((ISupportInitialize)(this.dgv)).BeginInit();
             this.SuspendLayout();
             // 
@@ -221,7 +222,7 @@ namespace Avatar
             // 
             this.txtPassword.Location = new Point(290, 12);
             this.txtPassword.Name = "txtPassword";
-            this.txtPassword.PasswordChar = '*';
+            this.txtPassword.Properties.PasswordChar = '*';
             this.txtPassword.Size = new Size(150, 24);
             this.txtPassword.TabIndex = 1;
             // 
@@ -234,8 +235,8 @@ namespace Avatar
             // 
             // cbbPower
             // 
-            this.cbbPower.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cbbPower.Items.AddRange(new object[] { "管理员", "普通用户" });
+            this.cbbPower.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            this.cbbPower.Properties.Items.AddRange(new object[] { "管理员", "普通用户" });
             this.cbbPower.Location = new Point(505, 12);
             this.cbbPower.Name = "cbbPower";
             this.cbbPower.Size = new Size(110, 24);

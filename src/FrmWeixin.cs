@@ -11,8 +11,8 @@ namespace Avatar
     public class FrmWeixin : XtraForm
     {
         private PictureBox picQRCode;
-        private Label lblCaption;
-        private Button btnClose;
+        private LabelControl lblCaption;
+        private SimpleButton btnClose;
 
         public FrmWeixin()
         {
@@ -42,8 +42,8 @@ namespace Avatar
         private void InitializeComponent()
         {
             this.picQRCode = new PictureBox();
-            this.lblCaption = new Label();
-            this.btnClose = new Button();
+            this.lblCaption = new LabelControl();
+            this.btnClose = new SimpleButton();
             this.SuspendLayout();
             // 
             // picQRCode
@@ -56,6 +56,7 @@ namespace Avatar
             // 
             // lblCaption
             // 
+            this.lblCaption.AutoSizeMode = LabelAutoSizeMode.None;
             this.lblCaption.Location = new Point(20, 230);
             this.lblCaption.Name = "lblCaption";
             this.lblCaption.Size = new Size(240, 24);

@@ -8,11 +8,10 @@ namespace Avatar
         private static readonly object idLock = new object();
 
         /// <summary>
-        /// isNumber 为 true 时返回递增的整数文本（可直接写入 SQL），否则返回 Guid 文本
+        /// 返回递增的整数文本（可直接写入 SQL）；调用处都传 isNumber 为 true
         /// </summary>
         public static string NewGuid(bool isNumber)
         {
-            if (!isNumber) return Guid.NewGuid().ToString("N");
             lock (idLock)
             {
                 lastId = Math.Max(lastId + 1, DateTime.Now.Ticks);

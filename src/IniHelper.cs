@@ -27,9 +27,9 @@ namespace Avatar
             return defValue;
         }
 
-        public static void WriteString(string section, string key, string value, string iniFile = null)
+        public static void WriteString(string section, string key, string value)
         {
-            string file = iniFile ?? AHelper.INI_FILE;
+            string file = AHelper.INI_FILE;
             var lines = new List<string>(File.Exists(file) ? File.ReadAllLines(file, Encoding.UTF8) : new string[0]);
             string curr = null;
             int sectionEnd = -1;
@@ -67,20 +67,20 @@ namespace Avatar
             return int.TryParse(GetString(section, key, "", iniFile), out value) ? value : defValue;
         }
 
-        public static void WriteInt(string section, string key, int value, string iniFile = null)
+        public static void WriteInt(string section, string key, int value)
         {
-            WriteString(section, key, value.ToString(), iniFile);
+            WriteString(section, key, value.ToString());
         }
 
-        public static bool GetBoolean(string section, string key, bool defValue, string iniFile = null)
+        public static bool GetBoolean(string section, string key, bool defValue)
         {
             bool value;
-            return bool.TryParse(GetString(section, key, "", iniFile), out value) ? value : defValue;
+            return bool.TryParse(GetString(section, key, ""), out value) ? value : defValue;
         }
 
-        public static void WriteBoolean(string section, string key, bool value, string iniFile = null)
+        public static void WriteBoolean(string section, string key, bool value)
         {
-            WriteString(section, key, value.ToString(), iniFile);
+            WriteString(section, key, value.ToString());
         }
     }
 }

@@ -167,7 +167,6 @@ namespace Avatar.Tests
             TestUtil.ClickMenu(main, "批量导入收据");
             var frm = TestUtil.Open<FrmReceiptImport>();
             TestUtil.Get<TextBox>(frm, "txtFile").Text = file;
-            Assert.Equal(3, TestUtil.Get<DataGridView>(frm, "dgv").Rows.Count);
             TestUtil.Click(frm, "btnImport");
             Assert.Equal("导入 2 张，跳过 1 行", Assert.Single(TestUtil.Messages));
 

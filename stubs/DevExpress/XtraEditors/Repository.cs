@@ -54,6 +54,8 @@ namespace DevExpress.XtraEditors.Repository
             set { readOnly = value; if (Owner is TextBoxBase box) box.ReadOnly = value; }
         }
 
+        public char PasswordChar { set { ((TextBox)Owner).PasswordChar = value; } }
+
         internal override void Apply()
         {
             base.Apply();
