@@ -7,9 +7,9 @@ using System.Drawing;
 namespace DevExpress.Utils
 {
     public enum DefaultBoolean { Default, True, False }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum WordWrap { Default, Wrap, NoWrap }
-    public enum ToolTipIconType { None, Information, Warning, Error, Question }
+    public enum HorzAlignment { Default, Center, Far }
+    public enum WordWrap { Wrap }
+    public enum ToolTipIconType { Information }
 
     public class AppearanceOptions
     {
@@ -51,11 +51,10 @@ namespace DevExpress.Utils
     public class BaseToolTipItem { public string Text { get; set; } }
     public class ToolTipItem : BaseToolTipItem { public int LeftIndent { get; set; } }
     public class ToolTipTitleItem : BaseToolTipItem { }
-    /// <summary>A tool tip of several lines; ToString joins them for a plain ToolTip.</summary>
+    /// <summary>A tool tip of several lines; it only keeps what is set, nothing shows it.</summary>
     public class SuperToolTip
     {
         public DefaultBoolean AllowHtmlText { get; set; }
         public List<BaseToolTipItem> Items { get; } = new List<BaseToolTipItem>();
-        public override string ToString() { return string.Join(Environment.NewLine, Items.ConvertAll(i => i.Text)); }
     }
 }

@@ -11,9 +11,9 @@ using DevExpress.Utils;
 namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never }
-    public enum BarButtonStyle { Default, DropDown }
-    public enum BarItemPaintStyle { Standard, CaptionGlyph }
-    public enum BarItemLinkAlignment { Default, Left }
+    public enum BarButtonStyle { DropDown }
+    public enum BarItemPaintStyle { CaptionGlyph }
+    public enum BarItemLinkAlignment { Left }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -96,7 +96,6 @@ namespace DevExpress.XtraBars
             view.ForeColor = normal.Options.UseForeColor ? normal.ForeColor : Color.Empty;
             if (normal.Options.UseFont) view.Font = normal.Font;
             view.Image = ImageOptions.Image;
-            view.ToolTipText = SuperTip != null ? SuperTip.ToString() : Hint;
         }
 
         internal void UpdateViews()

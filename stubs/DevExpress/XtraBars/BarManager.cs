@@ -7,8 +7,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarDockStyle { None, Top, Bottom }
-    public enum BarCanDockStyle { All, Bottom }
+    public enum BarDockStyle { Top, Bottom }
+    public enum BarCanDockStyle { Bottom }
 
     /// <summary>A link of an item in a bar or popup menu; BeginGroup puts a separator before it.</summary>
     public class LinkPersistInfo

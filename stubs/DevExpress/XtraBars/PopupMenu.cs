@@ -11,7 +11,6 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip menu;
 
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container.Add(this); }
 
         public string Name { get; set; }

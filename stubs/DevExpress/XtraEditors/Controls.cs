@@ -6,15 +6,14 @@ using System.Collections.ObjectModel;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Combo, Ellipsis, Close, Glyph }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Style3D }
+    public enum ButtonPredefines { Combo }
+    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum BorderStyles { Simple }
 
-    /// <summary>A button of a button editor; the plain controls draw their own drop-down arrow, so it only keeps its kind.</summary>
+    /// <summary>A button of a button editor; the plain controls draw their own drop-down arrow, so it keeps nothing.</summary>
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -23,7 +22,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>
-    /// Items of a combo or checked combo editor. Every change is copied to the list the editor shows
+    /// Items of a combo or checked combo editor. Each addition and Clear is copied to the list the editor shows
     /// (a ComboBox's or CheckedListBox's Items) and then reported through the optional callback.
     /// </summary>
     public class ComboBoxItemCollection : Collection<object>
@@ -40,8 +39,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(object[] items) { foreach (object item in items) Add(item); }
 
         protected override void InsertItem(int index, object item) { base.InsertItem(index, item); shown.Insert(index, item); changed?.Invoke(); }
-        protected override void SetItem(int index, object item) { base.SetItem(index, item); shown[index] = item; changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); shown.RemoveAt(index); changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); shown.Clear(); changed?.Invoke(); }
     }
 }

@@ -5,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -13,7 +12,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, Horizontal, Vertical }
 
     /// <summary>Puts an appearance's font and colours on a control.</summary>
     internal static class Appearances
@@ -29,24 +28,6 @@ namespace DevExpress.XtraEditors
         public static void Bind(Control control, AppearanceObject appearance)
         {
             appearance.Changed += (s, e) => Apply(control, appearance);
-        }
-    }
-
-    /// <summary>One tool tip shared by the editors that set a tool-tip text.</summary>
-    internal static class Tips
-    {
-        private static readonly ToolTip tip = new ToolTip();
-
-        public static void Set(Control control, string title, string text)
-        {
-            tip.SetToolTip(control, string.IsNullOrEmpty(title) ? text : title + Environment.NewLine + text);
-        }
-
-        public static void Set(Control control, SuperToolTip superTip)
-        {
-            string text = superTip?.ToString();
-            if (text != null && superTip.AllowHtmlText == DefaultBoolean.True) text = Regex.Replace(text, "<[^>]*>", "");
-            tip.SetToolTip(control, text);
         }
     }
 
@@ -106,23 +87,12 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A panel with a simple border by default.</summary>
+    /// <summary>A panel with a simple border; BorderStyle only keeps what is set.</summary>
     public class PanelControl : Panel, ISupportInitialize
     {
-        private BorderStyles borderStyle;
-
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
 
-        public new BorderStyles BorderStyle
-        {
-            get { return borderStyle; }
-            set
-            {
-                borderStyle = value;
-                base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None
-                    : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle;
-            }
-        }
+        public new BorderStyles BorderStyle { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -131,43 +101,24 @@ namespace DevExpress.XtraEditors
     /// <summary>A check box; Properties.Caption is its text.</summary>
     public class CheckEdit : CheckBox
     {
-        private SuperToolTip superTip;
-
         public CheckEdit() { Properties = new RepositoryItemCheckEdit(this); }
 
         public RepositoryItemCheckEdit Properties { get; }
-
-        public SuperToolTip SuperTip
-        {
-            get { return superTip; }
-            set { superTip = value; Tips.Set(this, value); }
-        }
+        public SuperToolTip SuperTip { get; set; }
     }
 
     /// <summary>A text box; EditValue is its text.</summary>
     public class TextEdit : TextBox
     {
-        private string toolTip, toolTipTitle;
-
         public TextEdit() { Properties = new RepositoryItemTextEdit(this); }
 
         public RepositoryItemTextEdit Properties { get; }
         public object StyleController { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
 
-        public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
-
-        public string ToolTip
-        {
-            get { return toolTip; }
-            set { toolTip = value; Tips.Set(this, toolTipTitle, toolTip); }
-        }
-
-        public string ToolTipTitle
-        {
-            get { return toolTipTitle; }
-            set { toolTipTitle = value; Tips.Set(this, toolTipTitle, toolTip); }
-        }
+        public object EditValue { set { Text = Convert.ToString(value); } }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
     }
 
     /// <summary>A combo box over Properties.Items; EditValue selects the matching item or else sets the text.</summary>
@@ -179,7 +130,6 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return SelectedItem ?? Text; }
             set
             {
                 int index = Items.IndexOf(value);
@@ -200,7 +150,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemDateEdit Properties { get; }
         public DateTime DateTime { get { return Value; } set { Value = value; } }
-        public object EditValue { get { return Value; } set { if (value is DateTime d) Value = d; } }
+        public object EditValue { set { if (value is DateTime d) Value = d; } }
     }
 
     /// <summary>A time picker with up/down buttons; Time is its value (the date part rides along).</summary>
@@ -216,6 +166,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemButtonEdit Properties { get; }
         public DateTime Time { get { return Value; } set { Value = value; } }
-        public object EditValue { get { return Value; } set { if (value is DateTime d) Value = d; } }
+        public object EditValue { set { if (value is DateTime d) Value = d; } }
     }
 }

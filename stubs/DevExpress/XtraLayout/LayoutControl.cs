@@ -30,8 +30,8 @@ namespace DevExpress.XtraLayout.Utils
 
 namespace DevExpress.XtraLayout
 {
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize }
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum TextAlignModeItem { CustomSize }
+    public enum SizeConstraintsType { SupportHorzAlignment, Custom }
 
     public class OptionsCustomizationForm
     {
@@ -104,9 +104,6 @@ namespace DevExpress.XtraLayout
         public void AddRange(BaseLayoutItem[] items) { foreach (BaseLayoutItem item in items) Add(item); }
 
         protected override void InsertItem(int index, BaseLayoutItem item) { item.Parent = group; base.InsertItem(index, item); group.ItemsChanged(); }
-        protected override void SetItem(int index, BaseLayoutItem item) { this[index].Parent = null; item.Parent = group; base.SetItem(index, item); group.ItemsChanged(); }
-        protected override void RemoveItem(int index) { this[index].Parent = null; base.RemoveItem(index); group.ItemsChanged(); }
-        protected override void ClearItems() { foreach (BaseLayoutItem item in this) item.Parent = null; base.ClearItems(); group.ItemsChanged(); }
     }
 
     /// <summary>A panel whose Root group's items put captions beside their controls.</summary>

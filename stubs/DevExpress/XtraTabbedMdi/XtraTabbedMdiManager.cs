@@ -11,7 +11,7 @@ using DevExpress.XtraTab;
 
 namespace DevExpress.XtraTab
 {
-    public enum ClosePageButtonShowMode { Default, InActiveTabPageAndTabControlHeader }
+    public enum ClosePageButtonShowMode { InActiveTabPageAndTabControlHeader }
 }
 
 namespace DevExpress.XtraTabbedMdi
@@ -93,7 +93,6 @@ namespace DevExpress.XtraTabbedMdi
             set
             {
                 if (value == mdiParent) return;
-                if (mdiParent != null) Detach();
                 mdiParent = value;
                 if (value != null) Attach();
             }
@@ -114,16 +113,6 @@ namespace DevExpress.XtraTabbedMdi
             client.ControlRemoved += OnChildRemoved;
             mdiParent.MdiChildActivate += OnChildActivate;
             foreach (Form child in mdiParent.MdiChildren) AddPage(child);
-        }
-
-        private void Detach()
-        {
-            client.ControlAdded -= OnChildAdded;
-            client.ControlRemoved -= OnChildRemoved;
-            mdiParent.MdiChildActivate -= OnChildActivate;
-            mdiParent.Controls.Remove(tabs);
-            tabs.TabPages.Clear();
-            pages.Clear();
         }
 
         private void OnChildAdded(object sender, ControlEventArgs e)
