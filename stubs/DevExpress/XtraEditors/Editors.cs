@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
     /// <summary>Puts an appearance's font and colours on a control.</summary>
     internal static class Appearances
