@@ -358,10 +358,10 @@ namespace Avatar
                     continue;
                 }
                 #endregion
-                // Grid row 0 takes its number from ReceiptNoHelper. Every later filled row
+                // The first filled row takes its number from ReceiptNoHelper. Every later filled row
                 // advances the shared counter in ReceiptNo, so numbers within one batch run on
                 // from each other.
-                if (i == 0)
+                if (ids == "")
                 {
                     ReceiptMain.ReceiptNo = ReceiptNoHelper.GetReceiptNo();
                 }
@@ -394,8 +394,7 @@ namespace Avatar
                 ReceiptMain.Creator = CurrentUser.Username;
                 ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
-                ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total);
-                ReceiptHelper.SetTotalBigDigits();
+                ReceiptHelper.SetTotalBigDigits(RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total));
                 // Each of these fields takes the digit at one position of the total, from position
                 // 15 down to position 1.
                 ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);

@@ -144,7 +144,7 @@ namespace Avatar
             
             // TotalBigTmp is set in txtTotal_TextChanged, not here, so these digits reflect the
             // last text change and the current conversion type. Positions run from 12 down to 1.
-            ReceiptHelper.SetTotalBigDigits();
+            ReceiptHelper.SetTotalBigDigits(ReceiptMain.TotalBigTmp);
 
             ReceiptMain.Status = cbbStatus.Text;
             ReceiptMain.DataLastEditor = CurrentUser.Username;

@@ -80,8 +80,7 @@ namespace Avatar
                     ReceiptMain.Creator = CurrentUser.Username;
                     ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
-                    ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total);
-                    ReceiptHelper.SetTotalBigDigits();
+                    ReceiptHelper.SetTotalBigDigits(RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total));
                     ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
                     ReceiptMain.Total11 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 14);
                     ReceiptMain.Total10 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 13);

@@ -45,22 +45,22 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 模板用的大写金额 TotalBigTmp 的各位到 TotalBig12..1
+        /// 模板用的大写数字文本 totalBigTmp 的各位到 TotalBig12..1
         /// </summary>
-        public static void SetTotalBigDigits()
+        public static void SetTotalBigDigits(string totalBigTmp)
         {
-            ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 12);
-            ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 11);
-            ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 10);
-            ReceiptMain.TotalBig9 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 9);
-            ReceiptMain.TotalBig8 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 8);
-            ReceiptMain.TotalBig7 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 7);
-            ReceiptMain.TotalBig6 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 6);
-            ReceiptMain.TotalBig5 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 5);
-            ReceiptMain.TotalBig4 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 4);
-            ReceiptMain.TotalBig3 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 3);
-            ReceiptMain.TotalBig2 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 2);
-            ReceiptMain.TotalBig1 = StringHelper.GetDigitOfNumber(ReceiptMain.TotalBigTmp, 1);
+            ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(totalBigTmp, 12);
+            ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(totalBigTmp, 11);
+            ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(totalBigTmp, 10);
+            ReceiptMain.TotalBig9 = StringHelper.GetDigitOfNumber(totalBigTmp, 9);
+            ReceiptMain.TotalBig8 = StringHelper.GetDigitOfNumber(totalBigTmp, 8);
+            ReceiptMain.TotalBig7 = StringHelper.GetDigitOfNumber(totalBigTmp, 7);
+            ReceiptMain.TotalBig6 = StringHelper.GetDigitOfNumber(totalBigTmp, 6);
+            ReceiptMain.TotalBig5 = StringHelper.GetDigitOfNumber(totalBigTmp, 5);
+            ReceiptMain.TotalBig4 = StringHelper.GetDigitOfNumber(totalBigTmp, 4);
+            ReceiptMain.TotalBig3 = StringHelper.GetDigitOfNumber(totalBigTmp, 3);
+            ReceiptMain.TotalBig2 = StringHelper.GetDigitOfNumber(totalBigTmp, 2);
+            ReceiptMain.TotalBig1 = StringHelper.GetDigitOfNumber(totalBigTmp, 1);
         }
         #endregion
 

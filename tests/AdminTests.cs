@@ -164,6 +164,7 @@ namespace Avatar.Tests
             DBHelper.Insert(new StringBuilder("insert into tb_Translate values (1, '交款单位', '付款单位')"));
             string file = TempFile("付款单位,收款方式,收款事由,金额\n甲公司,现金,房租,100.5\n乙公司,转账,水费,\n丙公司,现金,\"电费,三月\",30\n");
             var main = TestUtil.OpenMain();
+            TestUtil.Get<Control>(FrmEdit.Instance, "txtTotal").Text = "12";
             TestUtil.ClickMenu(main, "批量导入收据");
             var frm = TestUtil.Open<FrmReceiptImport>();
             TestUtil.Get<TextBox>(frm, "txtFile").Text = file;
@@ -175,6 +176,10 @@ namespace Avatar.Tests
                 list.Select(r => r.Cells["ReceiptNo"].Value + " " + r.Cells["Payer"].Value + " " + r.Cells["Reason1"].Value
                     + " " + Convert.ToDecimal(r.Cells["Total"].Value) + " " + r.Cells["Status"].Value));
             Assert.Equal("30 叁零零零零", TestUtil.Scalar("select Total2 || Total1 || ' ' || TotalBig6 || TotalBig5 || TotalBig4 || TotalBig3 || TotalBig2 || TotalBig1 from tb_ReceiptMain where Payer = '丙公司'"));
+            //the editor's amount of 12, typed before the import, keeps its own slots
+            TestUtil.Get<Control>(FrmEdit.Instance, "cbbPayer").Text = "辛公司";
+            TestUtil.Click(FrmEdit.Instance, "btnAdd");
+            Assert.Equal("壹贰零零零", TestUtil.Scalar("select TotalBig5 || TotalBig4 || TotalBig3 || TotalBig2 || TotalBig1 from tb_ReceiptMain where Payer = '辛公司'"));
         }
 
         [Fact]

@@ -276,7 +276,7 @@ namespace Avatar.Tests
                     frm.dgvMain.Rows[i].Cells["Total"].Value = rows[i].Split(':')[1];
                 }
             };
-            fill(new[] { "甲:3000.25", "乙:9", "丙:", "丁:30" });
+            fill(new[] { ":", "甲:3000.25", "乙:9", "丙:", "丁:30" });
             TestUtil.Click(frm, "btnAdd");
             Assert.Contains("保存成功，可在【开单记录】界面继续打印", TestUtil.Messages);
             var no = long.Parse(Str("select min(ReceiptNo) from tb_ReceiptMain where Status = '批量开单'"));
@@ -295,9 +295,13 @@ namespace Avatar.Tests
             TestUtil.Click(frm, "btnAdd_Preview");
             Assert.IsType<PrintPreviewDialog>(preview);
             Assert.Equal(3, ReceiptMain.Id.Split(',').Length);
+            //the editor's amount is left at 12: its slots are its own, not those of the last batch row
+            Save("辛", "12");
+            Assert.Equal("壹贰零零零", Str("select " + big + " from tb_ReceiptMain where Payer = '辛'"));
+            Assert.Equal("8", Str("select count(distinct ReceiptNo) from tb_ReceiptMain"));
 
             //unregistered with 14 stored: 7 more rows would pass the trial allowance of 20, 6 fit
-            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, 'T1'), (2, 'T2'), (3, 'T3'), (4, 'T4'), (5, 'T5'), (6, 'T6'), (7, 'T7')"));
+            DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, 'T1'), (2, 'T2'), (3, 'T3'), (4, 'T4'), (5, 'T5'), (6, 'T6')"));
             fill(Enumerable.Range(1, 7).Select(i => "甲:" + i).ToArray());
             TestUtil.Click(frm, "btnAdd");
             Assert.Contains("未注册版本最多只能保存 20 张单据，请注册", TestUtil.Messages);
