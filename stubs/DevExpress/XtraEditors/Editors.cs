@@ -49,15 +49,17 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form { }
 
-    /// <summary>A button that shows ImageOptions.Image before its text.</summary>
+    /// <summary>A button that shows ImageOptions.Image before its text, the two centred together; without an image its text is centred.</summary>
     public class SimpleButton : Button
     {
         public SimpleButton()
         {
             Appearances.Bind(this, Appearance);
-            ImageOptions.Changed += (s, e) => Image = ImageOptions.Image;
-            ImageAlign = ContentAlignment.MiddleLeft;
-            TextImageRelation = TextImageRelation.ImageBeforeText;
+            ImageOptions.Changed += (s, e) =>
+            {
+                Image = ImageOptions.Image;
+                TextImageRelation = Image == null ? TextImageRelation.Overlay : TextImageRelation.ImageBeforeText;
+            };
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
