@@ -394,24 +394,7 @@ namespace Avatar
                 ReceiptMain.Creator = CurrentUser.Username;
                 ReceiptMain.CreateDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 ReceiptMain.TotalBig = RMBHelper.MoneyToCHS(ReceiptMain.Total);
-                ReceiptHelper.SetTotalBigDigits(RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total));
-                // Each of these fields takes the digit at one position of the total, from position
-                // 15 down to position 1.
-                ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
-                ReceiptMain.Total11 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 14);
-                ReceiptMain.Total10 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 13);
-                ReceiptMain.Total9 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 12);
-                ReceiptMain.Total8 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 11);
-                ReceiptMain.Total7 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 10);
-                ReceiptMain.Total6 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 9);
-                ReceiptMain.Total5 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 8);
-                ReceiptMain.Total4 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 7);
-                ReceiptMain.Total3 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 6);
-                ReceiptMain.Total2 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 5);
-                ReceiptMain.Total1 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 4);
-                ReceiptMain.Total_1 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 3);
-                ReceiptMain.Total_2 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 2);
-                ReceiptMain.Total_3 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 1);
+                ReceiptHelper.SetTotalDigits(RMBHelper.MoneyToTemplateCHS(ReceiptMain.Total));
                 // The status marks the receipt as coming from the batch form.
                 ReceiptMain.Status = "批量开单";
                 ReceiptMain.DataLastEditor = CurrentUser.Username;

@@ -123,28 +123,9 @@ namespace Avatar
             }
             ReceiptMain.TotalBig = txtTotalBig.Text;
 
-            // Index 15 down to 1 splits the amount into fixed digit slots for the template, with
-            // Total_1.._3 taking the three lowest positions. The exact slot mapping is defined by
-            // StringHelper.GetDigitOfNumber.
-            ReceiptMain.Total12  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
-            ReceiptMain.Total11  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 14);
-            ReceiptMain.Total10  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 13);
-            ReceiptMain.Total9   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 12);
-            ReceiptMain.Total8   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 11);
-            ReceiptMain.Total7   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 10);
-            ReceiptMain.Total6   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 9);
-            ReceiptMain.Total5   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 8);
-            ReceiptMain.Total4   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 7);
-            ReceiptMain.Total3   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 6);
-            ReceiptMain.Total2   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 5);
-            ReceiptMain.Total1   = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 4);
-            ReceiptMain.Total_1  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 3);
-            ReceiptMain.Total_2  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 2);
-            ReceiptMain.Total_3  = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 1);
-            
-            // TotalBigTmp is set in txtTotal_TextChanged, not here, so these digits reflect the
-            // last text change and the current conversion type. Positions run from 12 down to 1.
-            ReceiptHelper.SetTotalBigDigits(ReceiptMain.TotalBigTmp);
+            // TotalBigTmp is set in txtTotal_TextChanged, not here, so the capital digits reflect the
+            // last text change and the current conversion type.
+            ReceiptHelper.SetTotalDigits(ReceiptMain.TotalBigTmp);
 
             ReceiptMain.Status = cbbStatus.Text;
             ReceiptMain.DataLastEditor = CurrentUser.Username;

@@ -45,10 +45,26 @@ namespace Avatar
         }
 
         /// <summary>
+        /// 金额的第 15 位到第 1 位到 Total12..Total_3（Total_1.._3 为最低三位），
         /// 模板用的大写数字文本 totalBigTmp 的各位到 TotalBig12..1
         /// </summary>
-        public static void SetTotalBigDigits(string totalBigTmp)
+        public static void SetTotalDigits(string totalBigTmp)
         {
+            ReceiptMain.Total12 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 15);
+            ReceiptMain.Total11 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 14);
+            ReceiptMain.Total10 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 13);
+            ReceiptMain.Total9 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 12);
+            ReceiptMain.Total8 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 11);
+            ReceiptMain.Total7 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 10);
+            ReceiptMain.Total6 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 9);
+            ReceiptMain.Total5 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 8);
+            ReceiptMain.Total4 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 7);
+            ReceiptMain.Total3 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 6);
+            ReceiptMain.Total2 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 5);
+            ReceiptMain.Total1 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 4);
+            ReceiptMain.Total_1 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 3);
+            ReceiptMain.Total_2 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 2);
+            ReceiptMain.Total_3 = StringHelper.GetDigitOfNumber(ReceiptMain.Total, 1);
             ReceiptMain.TotalBig12 = StringHelper.GetDigitOfNumber(totalBigTmp, 12);
             ReceiptMain.TotalBig11 = StringHelper.GetDigitOfNumber(totalBigTmp, 11);
             ReceiptMain.TotalBig10 = StringHelper.GetDigitOfNumber(totalBigTmp, 10);
