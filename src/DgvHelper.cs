@@ -220,7 +220,7 @@ namespace Avatar
         public static void CleanCurrRow(DataGridView dgv)
         {
             dgv.EndEdit();
-            if (dgv.CurrentRow == null || dgv.CurrentRow.IsNewRow) return;
+            if (dgv.CurrentRow == null) return;
             foreach (DataGridViewCell cell in dgv.CurrentRow.Cells)
             {
                 cell.Value = null;
@@ -235,7 +235,6 @@ namespace Avatar
             dgv.EndEdit();
             foreach (DataGridViewRow row in dgv.Rows)
             {
-                if (row.IsNewRow) continue;
                 foreach (DataGridViewCell cell in row.Cells)
                 {
                     cell.Value = null;
@@ -253,7 +252,6 @@ namespace Avatar
             if (cell == null) return;
             for (var i = cell.RowIndex + 1; i < dgv.Rows.Count; i++)
             {
-                if (dgv.Rows[i].IsNewRow) continue;
                 dgv.Rows[i].Cells[cell.ColumnIndex].Value = cell.Value;
             }
         }

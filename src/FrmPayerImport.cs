@@ -47,14 +47,13 @@ namespace Avatar
                 return;
             }
 
-            // AddPayer 只增加表中还没有的内容，文件中重复的行在这里去掉，所以增加的行数就是新交款单位的个数
+            // AddBase 只增加表中还没有的内容，文件中重复的行在这里去掉，所以增加的行数就是新交款单位的个数
             var sb = new StringBuilder();
             var lines = new HashSet<string>();
             foreach (string line in File.ReadAllLines(txtFile.Text, Encoding.UTF8))
             {
                 if (line.Trim().Length == 0 || !lines.Add(line.Trim())) continue;
-                BaseData.Content = line.Trim();
-                sb.Append(AHelper.AddPayer());
+                sb.Append(ReceiptHelper.AddBase("tb_Payer", line.Trim()));
             }
 
             int before = PayerCount();

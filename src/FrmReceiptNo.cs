@@ -35,15 +35,11 @@ namespace Avatar
         private void FrmReceiptNo_Load(object sender, EventArgs e)
         {
             ReceiptNoHelper.LoadReceiptNo();
-            int currNum = ReceiptNo.CurrNum;
-            // 与 ReceiptNoHelper.GetReceiptNo 相同：每天重新编号时，今天还没有编过号则从 1 开始
-            if (ReceiptNo.OverAgain && ReceiptNo.CurrDay < Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd")))
-                currNum = 1;
 
             txtPrefix.Text = ReceiptNo.Prefix;
             cbbDateFormat.SelectedIndex = ReceiptNo.DateFormat.Length == 0 ? cbbDateFormat.Properties.Items.IndexOf(NO_DATE) : Math.Max(cbbDateFormat.Properties.Items.IndexOf(ReceiptNo.DateFormat), 0);
             numNumLong.Value = Math.Min(Math.Max(ReceiptNo.NumLong, 1), (int)numNumLong.Maximum);
-            numCurrNum.Value = Math.Min(Math.Max(currNum, 1), (int)numCurrNum.Maximum);
+            numCurrNum.Value = Math.Min(Math.Max(ReceiptNo.CurrNum, 1), (int)numCurrNum.Maximum);
             chkOverAgain.Checked = ReceiptNo.OverAgain;
             ReceiptHelper.InitTranslate(this);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -111,7 +110,7 @@ namespace Avatar
             }
             if (MB.Ask(string.Format("即将删除 {0} 条数据！\n选【是】继续删除，选【否】取消操作", dgv.SelectedRows.Count)) == false) return;
 
-            string ids = string.Join(",", DgvHelper.GetIds(dgv).Split(',').Select(id => DBHelper.Param(id.Trim())));
+            string ids = ReportHelper.IdParams(DgvHelper.GetIds(dgv));
             if (DBHelper.Update(new StringBuilder(" delete from tb_Translate where Id in (" + ids + ")")))
             {
                 BindTranslate();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -232,9 +231,7 @@ namespace Avatar
         /// </summary>
         public static bool DeleteBase()
         {
-            var ids = BaseData.Id.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(id => DBHelper.Param(id.Trim())).ToArray();
-            if (ids.Length == 0) return false;
-            return DBHelper.Update(new StringBuilder(" delete from " + BaseData.TableName + " where Id in (" + string.Join(",", ids) + ")"));
+            return DBHelper.Update(new StringBuilder(" delete from " + BaseData.TableName + " where Id in (" + ReportHelper.IdParams(BaseData.Id) + ")"));
         }
 
         /// <summary>

@@ -15,10 +15,6 @@ namespace Avatar
         public static string GetReceiptNo()
         {
             LoadReceiptNo();
-            int today = Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));
-            if (ReceiptNo.OverAgain && ReceiptNo.CurrDay < today) ReceiptNo.CurrNum = 1;
-            ReceiptNo.CurrDay = today;
-
             CreateNewReceiptNo();
             while (ExistsReceiptNo(ReceiptNo.NewReceiptNo))
             {
@@ -61,7 +57,8 @@ namespace Avatar
         }
 
         /// <summary>
-        /// 读取编号设置（schema.sql 建库时写入默认值：无前缀、yyyyMMdd、4 位）
+        /// 读取编号设置（schema.sql 建库时写入默认值：无前缀、yyyyMMdd、4 位）并换到今天：
+        /// 每天重新编号且今天还没有编过号时流水号从 1 开始
         /// </summary>
         public static void LoadReceiptNo()
         {
@@ -76,6 +73,9 @@ namespace Avatar
                 string over = row["OverAgain"].ToString();
                 ReceiptNo.OverAgain = over == "1" || over.Equals("True", StringComparison.OrdinalIgnoreCase);
             }
+            int today = Convert.ToInt32(DateTime.Now.ToString("yyyyMMdd"));
+            if (ReceiptNo.OverAgain && ReceiptNo.CurrDay < today) ReceiptNo.CurrNum = 1;
+            ReceiptNo.CurrDay = today;
         }
 
         private static int ToInt(object value, int defValue)
