@@ -13,17 +13,13 @@ namespace Avatar.Tests
     /// </summary>
     public class AdminTests
     {
-        private static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
-
         /// <summary>Logs in through the login dialog as Program.Run shows it; true when it lets the user in.</summary>
         private static bool Login(string username, string password)
         {
             TestUtil.OnDialog = f => f.BeginInvoke((Action)(() =>
             {
                 if (!(f is FrmLogin)) { f.Close(); return; }
-                TestUtil.Get<TextBox>(f, "txtUsername").Text = username;
-                TestUtil.Get<TextBox>(f, "txtPassword").Text = password;
-                TestUtil.Click(f, "btnLogin");
+                TestUtil.Login(f, username, password);
                 if (f.DialogResult == DialogResult.None) f.Close();
             }));
             try
@@ -120,7 +116,7 @@ namespace Avatar.Tests
             TestUtil.Get<TextBox>(frm, "txtCompany").Text = "乙有限公司";
             TestUtil.Click(frm, "btnSave");
             Assert.Equal("1 乙有限公司", TestUtil.Scalar("select count(*) || ' ' || max(Content) from tb_Company where Id = 1"));
-            Assert.Equal(1L, TestUtil.Scalar("select count(*) from tb_Company"));
+            Assert.Equal("1", TestUtil.Scalar("select count(*) from tb_Company"));
             frm.Close();
 
             TestUtil.ClickMenu(main, "公司抬头");
@@ -140,7 +136,7 @@ namespace Avatar.Tests
             TestUtil.Get<TextBox>(frm, "txtPrefix").Text = "SJ";
             TestUtil.Get<NumericUpDown>(frm, "numNumLong").Value = 3;
             TestUtil.Click(frm, "btnSave");
-            Assert.Equal("SJ" + Today + "001", FrmEdit.Instance.lblReceiptNo.Text);
+            Assert.Equal("SJ" + TestUtil.Today + "001", FrmEdit.Instance.lblReceiptNo.Text);
         }
 
         [Fact]
@@ -172,7 +168,7 @@ namespace Avatar.Tests
             Assert.Equal("导入 2 张，跳过 1 行", Assert.Single(TestUtil.Messages));
 
             var list = TestUtil.Get<DataGridView>(FrmList.Instance, "dgv").Rows.Cast<DataGridViewRow>();
-            Assert.Equal(new[] { Today + "0002 丙公司 电费,三月 30 批量导入", Today + "0001 甲公司 房租 100.5 批量导入" },
+            Assert.Equal(new[] { TestUtil.Today + "0002 丙公司 电费,三月 30 批量导入", TestUtil.Today + "0001 甲公司 房租 100.5 批量导入" },
                 list.Select(r => r.Cells["ReceiptNo"].Value + " " + r.Cells["Payer"].Value + " " + r.Cells["Reason1"].Value
                     + " " + Convert.ToDecimal(r.Cells["Total"].Value) + " " + r.Cells["Status"].Value));
             Assert.Equal("30 叁零零零零", TestUtil.Scalar("select Total2 || Total1 || ' ' || TotalBig6 || TotalBig5 || TotalBig4 || TotalBig3 || TotalBig2 || TotalBig1 from tb_ReceiptMain where Payer = '丙公司'"));

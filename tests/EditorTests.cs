@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -12,24 +11,14 @@ namespace Avatar.Tests
     /// <summary>Issues 4 and 7: the receipt editor, the six base-data forms, the data dictionary and their rules.</summary>
     public class EditorTests
     {
-        private static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
-
         private static void Sql(string sql) { DBHelper.Update(new StringBuilder(sql)); }
-        private static string Value(string sql) { return Convert.ToString(TestUtil.Scalar(sql)); }
-        private static string Field(string column) { return Value("select " + column + " from tb_ReceiptMain order by Id desc limit 1"); }
+        private static string Field(string column) { return TestUtil.Scalar("select " + column + " from tb_ReceiptMain order by Id desc limit 1"); }
 
         private static string[] Items(object owner, string name)
         {
             var c = TestUtil.Get<Control>(owner, name);
             object props = c.GetType().GetProperty("Properties").GetValue(c);
             return ((IEnumerable)props.GetType().GetProperty("Items").GetValue(props)).Cast<object>().Select(Convert.ToString).ToArray();
-        }
-
-        private static void ClickCell(DataGridView dgv, string column)
-        {
-            dgv.CurrentCell = dgv.Rows[0].Cells[column];
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, 0) });
         }
 
         [Fact]
@@ -56,19 +45,19 @@ namespace Avatar.Tests
             TestUtil.Get<ComboBoxEdit>(edit, "cbbRemark").Text = "无";
             edit.cbbStatus.Text = "已收";
             var number = TestUtil.Get<LabelControl>(edit, "lblReceiptNo");
-            Assert.Equal(Today + "0001", number.Text);
+            Assert.Equal(TestUtil.Today + "0001", number.Text);
             TestUtil.Click(edit, "btnAdd");
 
             Assert.Contains("保存成功，可在【开单记录】界面继续打印", TestUtil.Messages);
-            Assert.Equal("1", Value("select count(*) from tb_ReceiptMain"));
-            Assert.Equal(new[] { Today + "0001", "壹仟贰佰叁拾肆元伍角陆分", "现金, 转账", "admin" },
+            Assert.Equal("1", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
+            Assert.Equal(new[] { TestUtil.Today + "0001", "壹仟贰佰叁拾肆元伍角陆分", "现金, 转账", "admin" },
                 new[] { "ReceiptNo", "TotalBig", "Paytype", "Creator" }.Select(Field));
             Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "0", "" },
                 new[] { "Total4", "Total3", "Total2", "Total1", "Total_1", "Total_2", "Total_3", "Total5" }.Select(Field));
             Assert.Equal(new[] { "壹", "肆", "零", "" }, new[] { "TotalBig7", "TotalBig4", "TotalBig1", "TotalBig8" }.Select(Field));
-            Assert.Equal(Today + "0002", number.Text);
+            Assert.Equal(TestUtil.Today + "0002", number.Text);
             foreach (var pair in new[] { "tb_Payer 甲公司", "tb_Reason1 货款", "tb_Reason2 二月", "tb_Remark 无", "tb_Status 已收" })
-                Assert.Equal("1", Value("select count(*) from " + pair.Replace(" ", " where Content = '") + "'"));
+                Assert.Equal("1", TestUtil.Scalar("select count(*) from " + pair.Replace(" ", " where Content = '") + "'"));
             Assert.Contains("甲公司", Items(edit, "cbbPayer"));
             Assert.Equal("", TestUtil.Get<ComboBoxEdit>(edit, "cbbPayer").Text);    //ticked: cleared
             Assert.Equal("货款", TestUtil.Get<ComboBoxEdit>(edit, "cbbReason1").Text); //not ticked: kept
@@ -76,7 +65,7 @@ namespace Avatar.Tests
             total.Text = "";
             TestUtil.Click(edit, "btnAdd");
             Assert.Contains("金额不能为零", TestUtil.Messages);
-            Assert.Equal("1", Value("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("1", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
         }
 
         [Fact]
@@ -88,7 +77,7 @@ namespace Avatar.Tests
             TestUtil.OpenMain();
             TestUtil.Get<TextEdit>(FrmEdit.Instance, "txtTotal").Text = "5";
             TestUtil.Click(FrmEdit.Instance, "btnAdd");
-            Assert.Equal("20", Value("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("20", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
             //the refused save must not preview the receipt saved before it
             Form preview = null;
             TestUtil.OnDialog = f => { preview = f; f.Close(); };
@@ -96,7 +85,7 @@ namespace Avatar.Tests
             TestUtil.Click(FrmEdit.Instance, "btnAdd_Preview");
             Assert.Contains("未注册版本最多只能保存 20 张单据，请注册", TestUtil.Messages);
             Assert.Null(preview);
-            Assert.Equal("20", Value("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("20", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
         }
 
         [Fact]
@@ -133,15 +122,15 @@ namespace Avatar.Tests
                 TestUtil.Click(frm, "btnAdd");
                 Assert.StartsWith("增加失败或记录已存在", msg.Text);
 
-                ClickCell(dgv, "Content");
+                TestUtil.ClickCell(dgv, 0, "Content");
                 TestUtil.Click(frm, "btnClean");
                 TestUtil.Click(frm, "btnEdit");
                 Assert.Contains("请先选择要修改的数据", TestUtil.Messages);
-                ClickCell(dgv, "Content");
+                TestUtil.ClickCell(dgv, 0, "Content");
                 Assert.Equal("A1", txt.Text);
                 txt.Text = "A2";
                 TestUtil.Click(frm, "btnEdit");
-                Assert.Equal("A2", Value("select Content from " + f.Table));
+                Assert.Equal("A2", TestUtil.Scalar("select Content from " + f.Table));
                 Assert.Contains("A2", Items(FrmEdit.Instance, f.List));
 
                 Sql("insert into " + f.Table + " (Id, Content) values (7, 'B')");
@@ -150,7 +139,7 @@ namespace Avatar.Tests
                 TestUtil.Click(frm, "btnSelect");
                 TestUtil.Click(frm, "btnDelete");
                 Assert.Contains(TestUtil.Messages, m => m.StartsWith("即将删除 2 条数据"));
-                Assert.Equal("0", Value("select count(*) from " + f.Table));
+                Assert.Equal("0", TestUtil.Scalar("select count(*) from " + f.Table));
                 Assert.Empty(Items(FrmEdit.Instance, f.List));
             }
         }
@@ -165,10 +154,10 @@ namespace Avatar.Tests
             TestUtil.Get<TextBox>(frm, "txtSource").Text = "交款单位";
             TestUtil.Get<TextBox>(frm, "txtTarget").Text = "缴款方";
             TestUtil.Click(frm, "btnAdd");
-            ClickCell(TestUtil.Get<DataGridView>(frm, "dgv"), "Source");
+            TestUtil.ClickCell(TestUtil.Get<DataGridView>(frm, "dgv"), 0, "Source");
             TestUtil.Get<TextBox>(frm, "txtTarget").Text = "付款单位";
             TestUtil.Click(frm, "btnEdit");
-            Assert.Equal("付款单位", Value("select Target from tb_Translate where Source = '交款单位'"));
+            Assert.Equal("付款单位", TestUtil.Scalar("select Target from tb_Translate where Source = '交款单位'"));
 
             TestUtil.ClickMenu(main, "批量开单");
             Assert.Equal("付款单位", TestUtil.Get<DataGridView>(TestUtil.Open<FrmBatchCreate>(), "dgvMain").Columns["Payer"].HeaderText);
@@ -187,7 +176,7 @@ namespace Avatar.Tests
             frm = TestUtil.Open<FrmTranslate>();
             TestUtil.Get<DataGridView>(frm, "dgv").Rows[0].Selected = true;
             TestUtil.Click(frm, "btnDelete");
-            Assert.Equal("0", Value("select count(*) from tb_Translate"));
+            Assert.Equal("0", TestUtil.Scalar("select count(*) from tb_Translate"));
         }
 
         [Fact]
@@ -234,20 +223,20 @@ namespace Avatar.Tests
         public void Numbering_DefaultsSkipsUsedWidensAndRestartsOnNewDay()
         {
             TestUtil.Reset();
-            Assert.Equal(Today + "0001", ReceiptNoHelper.GetReceiptNo());
-            Sql("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, '" + Today + "0001')");
-            Assert.Equal(Today + "0002", ReceiptNoHelper.GetReceiptNo());
+            Assert.Equal(TestUtil.Today + "0001", ReceiptNoHelper.GetReceiptNo());
+            Sql("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, '" + TestUtil.Today + "0001')");
+            Assert.Equal(TestUtil.Today + "0002", ReceiptNoHelper.GetReceiptNo());
 
-            Sql("insert or replace into tb_ReceiptNo values (1, 'SJ', 'yyyyMMdd', 2, 99, " + Today + ", 'True');"
-                + "insert into tb_ReceiptMain (Id, ReceiptNo) values (2, 'SJ" + Today + "99')");
-            Assert.Equal("SJ" + Today + "100", ReceiptNoHelper.GetReceiptNo());
-            Assert.Equal("3,100", Value("select NumLong || ',' || CurrNum from tb_ReceiptNo"));
+            Sql("insert or replace into tb_ReceiptNo values (1, 'SJ', 'yyyyMMdd', 2, 99, " + TestUtil.Today + ", 'True');"
+                + "insert into tb_ReceiptMain (Id, ReceiptNo) values (2, 'SJ" + TestUtil.Today + "99')");
+            Assert.Equal("SJ" + TestUtil.Today + "100", ReceiptNoHelper.GetReceiptNo());
+            Assert.Equal("3,100", TestUtil.Scalar("select NumLong || ',' || CurrNum from tb_ReceiptNo"));
 
             Sql("update tb_ReceiptNo set CurrDay = 20000101, CurrNum = 50");
-            Assert.Equal("SJ" + Today + "001", ReceiptNoHelper.GetReceiptNo());
-            Assert.Equal(Today, Value("select CurrDay from tb_ReceiptNo"));
+            Assert.Equal("SJ" + TestUtil.Today + "001", ReceiptNoHelper.GetReceiptNo());
+            Assert.Equal(TestUtil.Today, TestUtil.Scalar("select CurrDay from tb_ReceiptNo"));
             Sql("update tb_ReceiptNo set CurrDay = 20000101, CurrNum = 50, OverAgain = 'False'");
-            Assert.Equal("SJ" + Today + "050", ReceiptNoHelper.GetReceiptNo());
+            Assert.Equal("SJ" + TestUtil.Today + "050", ReceiptNoHelper.GetReceiptNo());
         }
     }
 }

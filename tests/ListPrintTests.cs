@@ -32,17 +32,6 @@ namespace Avatar.Tests
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[col].Value)).ToArray();
         }
 
-        private static string Str(string sql)
-        {
-            return Convert.ToString(TestUtil.Scalar(sql));
-        }
-
-        private static void ClickCell(DataGridView dgv, int row, string col)
-        {
-            dgv.CurrentCell = dgv.Rows[row].Cells[col];
-            typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[col].Index, row) });
-        }
-
         /// <summary>Right-click on a cell; on the header row (-1) the form's handler is called, as Mono raises no CellMouseUp there.</summary>
         private static void RightClick(FrmBatchCreate frm, int row)
         {
@@ -100,7 +89,7 @@ namespace Avatar.Tests
             TestUtil.Get<Control>(FrmEdit.Instance, "txtTotal").Text = "150";
             TestUtil.Click(FrmEdit.Instance, "btnEdit");
             Assert.Contains("修改成功！", TestUtil.Messages);
-            Assert.Equal("1 150", Str("select DataEditCount || ' ' || Total from tb_ReceiptMain where Payer = '甲公司'"));
+            Assert.Equal("1 150", TestUtil.Scalar("select DataEditCount || ' ' || Total from tb_ReceiptMain where Payer = '甲公司'"));
             Assert.Contains(tabs.Pages.Cast<XtraMdiTabPage>(), p => p.Text == "新开单据");
             Assert.True(TestUtil.Get<BarItem>(main, "barBtnReceiptNo").Enabled);
         }
@@ -137,10 +126,10 @@ namespace Avatar.Tests
             dgv.Rows[0].Selected = true;
             TestUtil.Click(bin, "btnDelete");
             Assert.Empty(Column(dgv, "Payer"));
-            Assert.Equal("甲公司", Str("select group_concat(Payer) from tb_ReceiptMain"));
+            Assert.Equal("甲公司", TestUtil.Scalar("select group_concat(Payer) from tb_ReceiptMain"));
             //the number of the receipt deleted for good is not handed out again
             Save("丙公司", "300");
-            Assert.Equal(DateTime.Now.ToString("yyyyMMdd") + "0004", FrmEdit.Instance.lblReceiptNo.Text);
+            Assert.Equal(TestUtil.Today + "0004", FrmEdit.Instance.lblReceiptNo.Text);
         }
 
         [Fact]
@@ -152,14 +141,14 @@ namespace Avatar.Tests
             TestUtil.OpenMain();
             Save("甲公司", "100", "btnAdd_Print");
             var words = NextPdf(before);
-            foreach (var w in new[] { "某某有限公司@20", "甲公司@20", Str("select ReceiptNo from tb_ReceiptMain") + "@140", "壹佰元整@20", "100@140" })
+            foreach (var w in new[] { "某某有限公司@20", "甲公司@20", TestUtil.Scalar("select ReceiptNo from tb_ReceiptMain") + "@140", "壹佰元整@20", "100@140" })
                 Assert.Contains(w, words);
 
             Form preview = null;
             TestUtil.OnDialog = f => { preview = f; f.Close(); };
             Save("乙公司", "200", "btnAdd_Preview");
             Assert.IsType<PrintPreviewDialog>(preview);
-            Assert.Equal("2", Str("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("2", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
         }
 
         [Fact]
@@ -174,7 +163,7 @@ namespace Avatar.Tests
             TestUtil.Click(frm, "btnAdd");
             var dgv = TestUtil.Get<DataGridView>(frm, "dgv");
             Assert.Equal(new[] { "新模板", "默认模板" }, Column(dgv, "Title"));
-            ClickCell(dgv, 0, "Title");
+            TestUtil.ClickCell(dgv, 0, "Title");
             TestUtil.Get<Control>(frm, "txtTitle").Text = "A模板";
             TestUtil.Click(frm, "btnEdit");
             Assert.Equal(new[] { "A模板", "默认模板" }, Column(dgv, "Title"));
@@ -183,12 +172,12 @@ namespace Avatar.Tests
             TestUtil.Get<Control>(FrmEdit.Instance, "txtTotal").Text = "100";
             ((Button)TestUtil.Get<Control>(FrmEdit.Instance, "btnAdd_Print").Controls["arrowButton"]).PerformClick();
             TestUtil.ClickPopup(TestUtil.Get<PopupMenu>(FrmEdit.Instance, "pmTemplate"), "A模板");
-            Assert.Equal("A模板", Str("select group_concat(Title) from tb_Template where IsDefault = 'True'"));
-            Assert.Equal(new[] { "甲公司@80", Str("select ReceiptNo from tb_ReceiptMain") + "@80" }, NextPdf(before));
+            Assert.Equal("A模板", TestUtil.Scalar("select group_concat(Title) from tb_Template where IsDefault = 'True'"));
+            Assert.Equal(new[] { "甲公司@80", TestUtil.Scalar("select ReceiptNo from tb_ReceiptMain") + "@80" }, NextPdf(before));
 
-            ClickCell(dgv, 1, "Title");
+            TestUtil.ClickCell(dgv, 1, "Title");
             TestUtil.Click(frm, "btnDefault");
-            Assert.Equal("默认模板", Str("select group_concat(Title) from tb_Template where IsDefault = 'True'"));
+            Assert.Equal("默认模板", TestUtil.Scalar("select group_concat(Title) from tb_Template where IsDefault = 'True'"));
             dgv.ClearSelection();
             dgv.Rows[0].Selected = true;
             TestUtil.Click(frm, "btnDelete");
@@ -211,16 +200,16 @@ namespace Avatar.Tests
             foreach (var name in popups)
             {
                 var col = name == "User" ? "Payee" : name;
-                ClickCell(dgv, 2, col);
+                TestUtil.ClickCell(dgv, 2, col);
                 Assert.Equal(new[] { name }, popups.Where(n => TestUtil.Get<DataGridView>(frm, "dgv" + n).Visible));
                 var popup = TestUtil.Get<DataGridView>(frm, "dgv" + name);
                 var cell = dgv.GetCellDisplayRectangle(dgv.CurrentCell.ColumnIndex, 2, false);
                 Assert.Equal(frm.PointToClient(dgv.PointToScreen(new Point(cell.Left, cell.Bottom))), popup.Location);
-                ClickCell(popup, popup.Rows.Count - 1, popup.Columns[0].Name);
+                TestUtil.ClickCell(popup, popup.Rows.Count - 1, popup.Columns[0].Name);
                 Assert.Equal(name == "User" ? "admin" : "tb_" + name + "乙", dgv.Rows[2].Cells[col].Value);
             }
 
-            ClickCell(dgv, 0, "Payer");
+            TestUtil.ClickCell(dgv, 0, "Payer");
             dgv.BeginEdit(false);
             dgv.EditingControl.Text = "乙";
             Assert.Equal(new[] { "tb_Payer乙" }, Column(TestUtil.Get<DataGridView>(frm, "dgvPayer"), "Payer"));
@@ -279,10 +268,10 @@ namespace Avatar.Tests
             fill(new[] { ":", "甲:3000.25", "乙:9", "丙:", "丁:30" });
             TestUtil.Click(frm, "btnAdd");
             Assert.Contains("保存成功，可在【开单记录】界面继续打印", TestUtil.Messages);
-            var no = long.Parse(Str("select min(ReceiptNo) from tb_ReceiptMain where Status = '批量开单'"));
+            var no = long.Parse(TestUtil.Scalar("select min(ReceiptNo) from tb_ReceiptMain where Status = '批量开单'"));
             var big = string.Join(" || ", Enumerable.Range(1, 12).Reverse().Select(p => "TotalBig" + p));
             Assert.Equal(string.Format("甲 {0} 叁零零零贰伍零,乙 {1} 玖零零零,丁 {2} 叁零零零零", no, no + 1, no + 2),
-                Str("select group_concat(Payer || ' ' || ReceiptNo || ' ' || " + big + ") from (select * from tb_ReceiptMain where Status = '批量开单' order by ReceiptNo)"));
+                TestUtil.Scalar("select group_concat(Payer || ' ' || ReceiptNo || ' ' || " + big + ") from (select * from tb_ReceiptMain where Status = '批量开单' order by ReceiptNo)"));
             Assert.Equal(4, TestUtil.Get<DataGridView>(FrmList.Instance, "dgv").Rows.Count);
 
             Form preview = null;
@@ -297,18 +286,18 @@ namespace Avatar.Tests
             Assert.Equal(3, ReceiptMain.Id.Split(',').Length);
             //the editor's amount is left at 12: its slots are its own, not those of the last batch row
             Save("辛", "12");
-            Assert.Equal("壹贰零零零", Str("select " + big + " from tb_ReceiptMain where Payer = '辛'"));
-            Assert.Equal("8", Str("select count(distinct ReceiptNo) from tb_ReceiptMain"));
+            Assert.Equal("壹贰零零零", TestUtil.Scalar("select " + big + " from tb_ReceiptMain where Payer = '辛'"));
+            Assert.Equal("8", TestUtil.Scalar("select count(distinct ReceiptNo) from tb_ReceiptMain"));
 
             //unregistered with 14 stored: 7 more rows would pass the trial allowance of 20, 6 fit
             DBHelper.Insert(new StringBuilder("insert into tb_ReceiptMain (Id, ReceiptNo) values (1, 'T1'), (2, 'T2'), (3, 'T3'), (4, 'T4'), (5, 'T5'), (6, 'T6')"));
             fill(Enumerable.Range(1, 7).Select(i => "甲:" + i).ToArray());
             TestUtil.Click(frm, "btnAdd");
             Assert.Contains("未注册版本最多只能保存 20 张单据，请注册", TestUtil.Messages);
-            Assert.Equal("14", Str("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("14", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
             frm.dgvMain.Rows[6].Cells["Total"].Value = "";
             TestUtil.Click(frm, "btnAdd");
-            Assert.Equal("20", Str("select count(*) from tb_ReceiptMain"));
+            Assert.Equal("20", TestUtil.Scalar("select count(*) from tb_ReceiptMain"));
         }
     }
 }

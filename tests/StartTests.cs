@@ -64,13 +64,6 @@ namespace Avatar.Tests
             }));
         }
 
-        private static void Login(FrmLogin login, string username, string password)
-        {
-            TestUtil.Get<TextBox>(login, "txtUsername").Text = username;
-            TestUtil.Get<TextBox>(login, "txtPassword").Text = password;
-            TestUtil.Click(login, "btnLogin");
-        }
-
         [Fact]
         public void Start_WrongPasswordRefused_AdminSeesStatusBar_MadeUpRegCodeRefused()
         {
@@ -81,9 +74,9 @@ namespace Avatar.Tests
             Color regColor = Color.Empty;
             Start(login =>
             {
-                Login(login, "admin", "wrong");
+                TestUtil.Login(login, "admin", "wrong");
                 stayed = login.Visible;
-                Login(login, "admin", "admin");
+                TestUtil.Login(login, "admin", "admin");
             }, main =>
             {
                 var items = main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>();
@@ -120,7 +113,7 @@ namespace Avatar.Tests
             {
                 if (++logins == 1)
                 {
-                    Login(login, "admin", "admin");
+                    TestUtil.Login(login, "admin", "admin");
                     return;
                 }
                 mainClosed = !Application.OpenForms.OfType<FrmMain>().Any(m => m.Visible);
@@ -135,7 +128,7 @@ namespace Avatar.Tests
         {
             TestUtil.Reset();
             UserLookAndFeel.Default.SkinName = "DevExpress Style";
-            Start(login => Login(login, "admin", "admin"), main =>
+            Start(login => TestUtil.Login(login, "admin", "admin"), main =>
             {
                 TestUtil.ClickMenu(main, "The Bezier");
                 main.Close();

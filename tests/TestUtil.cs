@@ -17,6 +17,8 @@ namespace Avatar.Tests
     /// </summary>
     public static class TestUtil
     {
+        /// <summary>Today as the receipt numbers write it.</summary>
+        public static readonly string Today = DateTime.Now.ToString("yyyyMMdd");
         /// <summary>Texts of the message boxes shown since the last Reset.</summary>
         public static readonly List<string> Messages = new List<string>();
         /// <summary>The answer given to MB.Ask.</summary>
@@ -155,11 +157,26 @@ namespace Avatar.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
-        /// <summary>Runs SQL on the program's database and returns the first column of the first row.</summary>
-        public static object Scalar(string sql)
+        /// <summary>Runs SQL on the program's database and returns the first column of the first row as text.</summary>
+        public static string Scalar(string sql)
         {
             var dt = DBHelper.GetDataTable(new System.Text.StringBuilder(sql));
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0];
+            return dt.Rows.Count == 0 ? "" : Convert.ToString(dt.Rows[0][0]);
+        }
+
+        /// <summary>Clicks a grid cell as a user does: it becomes the current cell and the grid raises CellClick.</summary>
+        public static void ClickCell(DataGridView dgv, int row, string col)
+        {
+            dgv.CurrentCell = dgv.Rows[row].Cells[col];
+            typeof(DataGridView).GetMethod("OnCellClick", All).Invoke(dgv, new object[] { new DataGridViewCellEventArgs(dgv.Columns[col].Index, row) });
+        }
+
+        /// <summary>Fills in the login window and clicks 登录.</summary>
+        public static void Login(Form login, string username, string password)
+        {
+            Get<TextBox>(login, "txtUsername").Text = username;
+            Get<TextBox>(login, "txtPassword").Text = password;
+            Click(login, "btnLogin");
         }
     }
 }
