@@ -70,8 +70,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A label; AutoSizeMode Default or Horizontal sizes it to its text, Vertical keeps the width and wraps.</summary>
     public class LabelControl : Label
     {
-        private LabelAutoSizeMode autoSizeMode;
-
         public LabelControl()
         {
             Appearances.Bind(this, Appearance);
@@ -84,8 +82,7 @@ namespace DevExpress.XtraEditors
 
         public LabelAutoSizeMode AutoSizeMode
         {
-            get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
     }
 

@@ -40,19 +40,13 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTextEdit : RepositoryItem
     {
-        private bool readOnly;
-
         internal RepositoryItemTextEdit(Control owner) : base(owner) { }
 
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
 
-        public bool ReadOnly
-        {
-            get { return readOnly; }
-            set { readOnly = value; if (Owner is TextBoxBase box) box.ReadOnly = value; }
-        }
+        public bool ReadOnly { set { if (Owner is TextBoxBase box) box.ReadOnly = value; } }
 
         public char PasswordChar { set { ((TextBox)Owner).PasswordChar = value; } }
 
@@ -77,8 +71,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
-        private TextEditStyles textEditStyle;
-
         internal RepositoryItemComboBox(ComboBox owner) : base(owner)
         {
             Items = new ComboBoxItemCollection(owner.Items);
@@ -89,10 +81,8 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>DisableTextEditor lets the user only pick from the list.</summary>
         public TextEditStyles TextEditStyle
         {
-            get { return textEditStyle; }
             set
             {
-                textEditStyle = value;
                 ComboBox box = (ComboBox)Owner;
                 string text = box.Text;
                 box.DropDownStyle = value == TextEditStyles.Standard ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
