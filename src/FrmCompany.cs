@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -15,7 +14,6 @@ namespace Avatar
         private LabelControl lblCompany;
         private TextEdit txtCompany;
         private SimpleButton btnSave;
-        private IContainer components = null;
 
         public FrmCompany()
         {
@@ -40,15 +38,6 @@ namespace Avatar
             sb.Append(" values (1, " + DBHelper.Param(txtCompany.Text.Trim()) + ");");
             if (DBHelper.Insert(sb))
                 MT.Ok("保存成功");
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -19,7 +18,6 @@ namespace Avatar
         private TextEdit txtNew;
         private TextEdit txtConfirm;
         private SimpleButton btnSave;
-        private IContainer components = null;
 
         public FrmEditPassword()
         {
@@ -69,15 +67,6 @@ namespace Avatar
                 MT.Ok("密码修改成功");
                 Close();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -18,7 +17,6 @@ namespace Avatar
         private TextEdit txtFile;
         private SimpleButton btnSelect;
         private SimpleButton btnImport;
-        private IContainer components = null;
 
         public FrmPayerImport()
         {
@@ -70,15 +68,6 @@ namespace Avatar
             {
                 return Convert.ToInt32(dt.Rows[0][0]);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -20,7 +19,6 @@ namespace Avatar
         private TextEdit txtFile;
         private SimpleButton btnSelect;
         private SimpleButton btnImport;
-        private IContainer components = null;
         private Dictionary<string, string> words;
 
         public FrmReceiptImport()
@@ -142,15 +140,6 @@ namespace Avatar
             }
             cells.Add(cell.ToString().Trim());
             return cells.ToArray();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

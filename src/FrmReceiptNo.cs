@@ -25,7 +25,6 @@ namespace Avatar
         private NumericUpDown numCurrNum;
         private CheckEdit chkOverAgain;
         private SimpleButton btnSave;
-        private IContainer components = null;
 
         public FrmReceiptNo()
         {
@@ -65,15 +64,6 @@ namespace Avatar
                 FrmEdit.Instance.lblReceiptNo.Text = ReceiptNoHelper.GetReceiptNo();
 
             MT.Ok("保存成功");
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -17,7 +17,6 @@ namespace Avatar
         private NumericUpDown numMainRows;
         private ComboBoxEdit cbbCNType;
         private SimpleButton btnSave;
-        private IContainer components = null;
 
         public FrmSetting()
         {
@@ -43,15 +42,6 @@ namespace Avatar
                 FrmEdit.Instance.cbbCNType.SelectedIndex = cbbCNType.SelectedIndex;
 
             MT.Ok("保存成功");
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

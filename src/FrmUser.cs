@@ -23,7 +23,6 @@ namespace Avatar
         private SimpleButton btnAdd;
         private SimpleButton btnEdit;
         private SimpleButton btnDelete;
-        private IContainer components = null;
 
         //选中行的用户 Id
         private string userId = "";
@@ -171,15 +170,6 @@ namespace Avatar
                 txtPassword.Text = dt.Rows.Count == 0 ? "" : dt.Rows[0][0].ToString();
             }
             btnEdit.Enabled = true;
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
