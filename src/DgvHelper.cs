@@ -183,10 +183,7 @@ namespace Avatar
             if (dgv == null || dgv.IsDisposed || dgv.Disposing) return;
             var section = StyleSection(dgv);
             if (section == null) return;
-            foreach (DataGridViewColumn col in dgv.Columns)
-            {
-                IniHelper.WriteString(section, col.Name, col.DisplayIndex + "," + col.Width + "," + col.Visible);
-            }
+            IniHelper.WriteStrings(section, dgv.Columns.Cast<DataGridViewColumn>().ToDictionary(col => col.Name, col => col.DisplayIndex + "," + col.Width + "," + col.Visible));
         }
 
         /// <summary>
@@ -196,12 +193,14 @@ namespace Avatar
         {
             var section = StyleSection(dgv);
             if (section == null) return cols;
+            var saved = IniHelper.GetSection(section);
             var order = new Dictionary<DataGridViewColumn, int>();
             for (var i = 0; i < cols.Count; i++)
             {
                 var col = cols[i];
                 order[col] = i;
-                var parts = IniHelper.GetString(section, col.Name, "").Split(',');
+                string style;
+                var parts = (saved.TryGetValue(col.Name, out style) ? style : "").Split(',');
                 if (parts.Length != 3) continue;
                 int index, width;
                 bool visible;

@@ -12,8 +12,18 @@ namespace Avatar
     {
         public static string GetString(string section, string key, string defValue, string iniFile = null)
         {
+            string value;
+            return GetSection(section, iniFile).TryGetValue(key, out value) ? value : defValue;
+        }
+
+        /// <summary>
+        /// 一节中的全部键值，键不分大小写，同一键出现多次时取第一个
+        /// </summary>
+        public static Dictionary<string, string> GetSection(string section, string iniFile = null)
+        {
             string file = iniFile ?? AHelper.INI_FILE;
-            if (!File.Exists(file)) return defValue;
+            var values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            if (!File.Exists(file)) return values;
             string curr = null;
             foreach (string raw in File.ReadAllLines(file, Encoding.UTF8))
             {
@@ -21,14 +31,23 @@ namespace Avatar
                 if (line.StartsWith("[") && line.EndsWith("]"))
                     curr = line.Substring(1, line.Length - 2).Trim();
                 else if (string.Equals(curr, section, StringComparison.OrdinalIgnoreCase) && line.IndexOf('=') > 0
-                    && string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
-                    return line.Substring(line.IndexOf('=') + 1).Trim();
+                    && !values.ContainsKey(line.Substring(0, line.IndexOf('=')).Trim()))
+                    values[line.Substring(0, line.IndexOf('=')).Trim()] = line.Substring(line.IndexOf('=') + 1).Trim();
             }
-            return defValue;
+            return values;
         }
 
         public static void WriteString(string section, string key, string value)
         {
+            WriteStrings(section, new Dictionary<string, string> { { key, value } });
+        }
+
+        /// <summary>
+        /// 一次写入一节中的多个键值：已有的键改值，没有的加在该节末尾
+        /// </summary>
+        public static void WriteStrings(string section, Dictionary<string, string> values)
+        {
+            var todo = new Dictionary<string, string>(values, StringComparer.OrdinalIgnoreCase);
             string file = AHelper.INI_FILE;
             var lines = new List<string>(File.Exists(file) ? File.ReadAllLines(file, Encoding.UTF8) : new string[0]);
             string curr = null;
@@ -43,21 +62,21 @@ namespace Avatar
                 }
                 else if (string.Equals(curr, section, StringComparison.OrdinalIgnoreCase))
                 {
-                    if (line.IndexOf('=') > 0 && string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                    string key = line.IndexOf('=') > 0 ? line.Substring(0, line.IndexOf('=')).Trim() : null;
+                    if (key != null && todo.ContainsKey(key))
                     {
-                        lines[i] = key + "=" + value;
-                        File.WriteAllLines(file, lines, Encoding.UTF8);
-                        return;
+                        lines[i] = key + "=" + todo[key];
+                        todo.Remove(key);
                     }
                     if (line.Length > 0) sectionEnd = i + 1;
                 }
             }
-            if (sectionEnd < 0)
+            if (todo.Count > 0 && sectionEnd < 0)
             {
                 lines.Add("[" + section + "]");
                 sectionEnd = lines.Count;
             }
-            lines.Insert(sectionEnd, key + "=" + value);
+            foreach (var pair in todo) lines.Insert(sectionEnd++, pair.Key + "=" + pair.Value);
             File.WriteAllLines(file, lines, Encoding.UTF8);
         }
 
