@@ -506,7 +506,6 @@ namespace Avatar
             // pmHead
             // 
             this.pmHead.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.barHeaderItem)});
             this.pmHead.Manager = this.barManager1;
             this.pmHead.Name = "pmHead";

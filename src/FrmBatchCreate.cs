@@ -587,45 +587,48 @@ namespace Avatar
 
         /// <summary>
         /// While a cell is being typed into, each keystroke refilters the matching lookup with the
-        /// editor's text. Only text box editors take part.
+        /// editor's text. Only text box editors take part. The grid hands the same text box to each
+        /// cell it edits, so the handler added for the cell before is taken off first.
         /// </summary>
+        private EventHandler keywordChanged;
         private void dgvMain_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             if (!(e.Control is TextBox)) return;
+            e.Control.TextChanged -= keywordChanged;
 
             var colName = dgvMain.CurrentCell.OwningColumn.Name;
 
             if (colName == "Payer")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupPayer((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPayer((sender1 as TextBox).Text); };
             }
 
             if (colName == "Paytype")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupPaytype((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPaytype((sender1 as TextBox).Text); };
             }
             if (colName == "Reason1")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupReason1((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason1((sender1 as TextBox).Text); };
             }
             if (colName == "Reason2")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupReason2((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason2((sender1 as TextBox).Text); };
             }
             if (colName == "Remark")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupRemark((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupRemark((sender1 as TextBox).Text); };
             }
             // These columns all share the user lookup.
             if (colName == "Payee"||colName == "Approve"||colName == "Accountant"||colName == "Cashier")
             {
                 var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += (sender1, e1) => { InitPopupUser((sender1 as TextBox).Text); };
+                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupUser((sender1 as TextBox).Text); };
             }
         }
         private void dgvMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)

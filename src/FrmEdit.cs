@@ -301,6 +301,8 @@ namespace Avatar
             lblReceiptNo.Enabled = false;
             cbbStatus.Enabled = false;
             btnEdit.Enabled = true;
+            // The clock stops so that it leaves the loaded receipt date alone; EndEdit starts it again.
+            tmrTime.Enabled = false;
             // CleanContent runs before the fields are filled, so it clears only the fields whose
             // clear-after-save box is checked.
             CleanContent();
@@ -316,6 +318,7 @@ namespace Avatar
             lblReceiptNo.Enabled = true;
             cbbStatus.Enabled = true;
             btnEdit.Enabled = false;
+            tmrTime.Enabled = !chkCanEditDate.Checked;
         }
 
         /// <summary>
@@ -467,6 +470,7 @@ namespace Avatar
         #endregion
         private void btnEdit_Click(object sender, EventArgs e)
         {
+            ALLHelper.IsSaveSuccess = false;
             if (GetMainContent() == false) return;
             // The Id is assigned after GetMainContent, which overwrites the other fields of
             // ReceiptMain but not the Id.

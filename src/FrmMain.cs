@@ -162,9 +162,8 @@ namespace Avatar
                 //当前标签为编辑状态，自动切换为新开单据，并激活新开
                 xtraTabbedMdiManager1.Pages[tab_edit].Text = "新开单据";
                 xtraTabbedMdiManager1.Pages[tab_edit].ImageIndex = (int)ImageDef.tab_receipt_add;
-                // After leaving edit mode the editor is reset to the add image, but the list tab
-                // is the one brought to the front.
-                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[tab_list];
+                // After leaving edit mode the editor is reset to the add image and brought to the front.
+                xtraTabbedMdiManager1.SelectedPage = xtraTabbedMdiManager1.Pages[tab_edit];
 
                 barBtnReceiptNo.Enabled = true; //单据编号可以编辑
             }

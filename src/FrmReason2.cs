@@ -163,6 +163,7 @@ namespace Avatar
             if (ReceiptHelper.DeleteBase())
             {
                 lblMsg.Text = "删除成功";
+                EndEdit();
                 ReceiptHelper.BindBase(dgv);
                 ReceiptHelper.CleanBaseContent(txtContent);
                 ReceiptHelper.RefreshBase(null);

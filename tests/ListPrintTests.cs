@@ -79,6 +79,7 @@ namespace Avatar.Tests
             var dgv = TestUtil.Get<DataGridView>(FrmList.Instance, "dgv");
             Assert.Equal(new[] { "乙公司", "甲公司" }, Column(dgv, "Payer"));
 
+            DBHelper.Update(new StringBuilder("update tb_ReceiptMain set ReceiptDate = '2020-01-02 03:04:05' where Payer = '甲公司'"));
             dgv.CurrentCell = dgv.Rows[1].Cells["Payer"];
             TestUtil.Click(FrmList.Instance, "btnEdit");
             var tabs = TestUtil.Get<XtraTabbedMdiManager>(main, "xtraTabbedMdiManager1");
@@ -86,10 +87,23 @@ namespace Avatar.Tests
             Assert.Equal("甲公司", TestUtil.Get<Control>(FrmEdit.Instance, "cbbPayer").Text);
             Assert.False(TestUtil.Get<BarItem>(main, "barBtnReceiptNo").Enabled);
 
+            //a zero amount refused from the edit button's template menu prints nothing, though the save before it succeeded
+            Form preview = null;
+            TestUtil.OnDialog = f => { preview = f; f.Close(); };
+            TestUtil.Get<Control>(FrmEdit.Instance, "txtTotal").Text = "0";
+            ((Button)TestUtil.Get<Control>(FrmEdit.Instance, "btnEdit").Controls["arrowButton"]).PerformClick();
+            TestUtil.ClickPopup(TestUtil.Get<PopupMenu>(FrmEdit.Instance, "pmTemplate"), "默认模板");
+            Assert.Contains("金额不能为零", TestUtil.Messages);
+            Assert.Null(preview);
+
+            //the clock leaves the loaded date alone while editing, and runs again after the edit
+            TestUtil.Pump(300);
             TestUtil.Get<Control>(FrmEdit.Instance, "txtTotal").Text = "150";
             TestUtil.Click(FrmEdit.Instance, "btnEdit");
             Assert.Contains("修改成功！", TestUtil.Messages);
-            Assert.Equal("1 150", TestUtil.Scalar("select DataEditCount || ' ' || Total from tb_ReceiptMain where Payer = '甲公司'"));
+            Assert.Equal("1 150 2020-01-02 03:04:05", TestUtil.Scalar("select DataEditCount || ' ' || Total || ' ' || ReceiptDate from tb_ReceiptMain where Payer = '甲公司'"));
+            TestUtil.Pump(300);
+            Assert.Equal(DateTime.Today, TestUtil.Get<DevExpress.XtraEditors.DateEdit>(FrmEdit.Instance, "deReceiptDate").DateTime.Date);
             Assert.Contains(tabs.Pages.Cast<XtraMdiTabPage>(), p => p.Text == "新开单据");
             Assert.True(TestUtil.Get<BarItem>(main, "barBtnReceiptNo").Enabled);
         }
@@ -208,6 +222,17 @@ namespace Avatar.Tests
                 TestUtil.ClickCell(popup, popup.Rows.Count - 1, popup.Columns[0].Name);
                 Assert.Equal(name == "User" ? "admin" : "tb_" + name + "乙", dgv.Rows[2].Cells[col].Value);
             }
+
+            //on Windows the grid hands one text box to each cell it edits: typed after a payer, it refilters the pay types only
+            var editor = new TextBox();
+            foreach (var col in new[] { "Payer", "Paytype" })
+            {
+                dgv.CurrentCell = dgv.Rows[0].Cells[col];
+                typeof(DataGridView).GetMethod("OnEditingControlShowing", Private).Invoke(dgv, new object[] { new DataGridViewEditingControlShowingEventArgs(editor, dgv.CurrentCell.InheritedStyle) });
+            }
+            editor.Text = "甲";
+            Assert.Equal(new[] { "tb_Paytype甲" }, Column(TestUtil.Get<DataGridView>(frm, "dgvPaytype"), "Paytype"));
+            Assert.Equal(new[] { "tb_Payer甲", "tb_Payer乙" }, Column(TestUtil.Get<DataGridView>(frm, "dgvPayer"), "Payer"));
 
             TestUtil.ClickCell(dgv, 0, "Payer");
             dgv.BeginEdit(false);
