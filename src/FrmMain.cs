@@ -129,16 +129,14 @@ namespace Avatar
         //自动切换当前激活的标签
         public void ChangeActiveTab(bool isEditTab)
         {
-            // Both stay -1 if no page carries a matching image. Indexing Pages with -1 would then
-            // throw, so this relies on InitDefaultForm having already opened both tabs.
-            int tab_list = -1, tab_edit = -1;
+            // It stays -1 if no page carries a matching image. Indexing Pages with -1 would then
+            // throw, so this relies on InitDefaultForm having already opened the editor tab.
+            int tab_edit = -1;
             //查找当前标签索引位置
             for (int i = 0; i < xtraTabbedMdiManager1.Pages.Count; i++)
             {
                 // Tabs are found by their image index rather than by position, so they can be
                 // reordered or have other pages opened between them.
-                if (xtraTabbedMdiManager1.Pages[i].ImageIndex == (int)ImageDef.tab_receipt_list)
-                    tab_list = i;
                 // The editor tab carries either the add or the edit image depending on its mode,
                 // so both must be matched.
                 if (xtraTabbedMdiManager1.Pages[i].ImageIndex == (int)ImageDef.tab_receipt_add 
