@@ -9,7 +9,7 @@ using Xunit;
 namespace Avatar.Tests
 {
     /// <summary>
-    /// Users, password, settings, company header, numbering (issue 10); receipt and payer import (issue 9).
+    /// Users, password, settings, company header, numbering; receipt and payer import.
     /// </summary>
     public class AdminTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Avatar.Tests
 {
-    /// <summary>Issues 4 and 7: the receipt editor, the six base-data forms, the data dictionary and their rules.</summary>
+    /// <summary>The receipt editor, the six base-data forms, the data dictionary and their rules.</summary>
     public class EditorTests
     {
         private static void Sql(string sql) { DBHelper.Update(new StringBuilder(sql)); }

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Avatar.Tests
 {
-    /// <summary>Issues 5, 6 and 8: receipt list and edit from it, recycle bin, printing, templates, batch create.</summary>
+    /// <summary>Receipt list and edit from it, recycle bin, printing, templates, batch create.</summary>
     public class ListPrintTests
     {
         private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;

@@ -11,7 +11,7 @@ using Xunit;
 namespace Avatar.Tests
 {
     /// <summary>
-    /// Start, login, registration, switch user and close (issue 3); statistics, help menu and tools (issue 11).
+    /// Start, login, registration, switch user and close; statistics, help menu and tools.
     /// </summary>
     public class StartTests : IDisposable
     {
