@@ -84,10 +84,8 @@ namespace Avatar
             if (ChildForm == null) ChildForm = new FrmList();
             ChildForm.MdiParent = this;
             ChildForm.Show();
-            // The list is shown first, so it is page 0. Its ImageIndex of 0 is also how
-            // ChangeActiveTab finds this tab again later, so it must stay in step with
-            // ImageDef.tab_receipt_list.
-            xtraTabbedMdiManager1.Pages[0].ImageIndex = 0;
+            // The list is shown first, so it is page 0, with the list image.
+            xtraTabbedMdiManager1.Pages[0].ImageIndex = (int)ImageDef.tab_receipt_list;
             xtraTabbedMdiManager1.Pages[0].ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
 
             //开启一个新开界面
@@ -95,9 +93,9 @@ namespace Avatar
             if (editFrm == null) editFrm = new FrmEdit();
             editFrm.MdiParent = this;
             editFrm.Show();
-            // The editor starts as page 1 with image 1, the add image. ChangeActiveTab switches it
-            // between the add and edit images to mark the mode.
-            xtraTabbedMdiManager1.Pages[1].ImageIndex = 1;
+            // The editor starts as page 1 with the add image. ChangeActiveTab finds it by that image
+            // and switches it between the add and edit images to mark the mode.
+            xtraTabbedMdiManager1.Pages[1].ImageIndex = (int)ImageDef.tab_receipt_add;
             xtraTabbedMdiManager1.Pages[1].ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
         }
 
