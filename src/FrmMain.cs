@@ -220,7 +220,7 @@ namespace Avatar
         }
 
         //翻译管理
-        private void barBtnTransplate_ItemClick(object sender, ItemClickEventArgs e)
+        private void barBtnTranslate_ItemClick(object sender, ItemClickEventArgs e)
         {
             FrmTranslate frmTrans = new FrmTranslate();
             frmTrans.MdiParent =this;
