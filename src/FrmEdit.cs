@@ -615,7 +615,7 @@ namespace Avatar
                     ReceiptMain.TotalBigTmp = RMBHelper.MoneyToTemplateCHT(ReceiptMain.Total);
                     break;
                 case 3:
-                    txtTotalBig.Text = RMBHelper.NumberToCHT(Convert.ToDecimal(txtTotal.Text));
+                    txtTotalBig.Text = RMBHelper.NumberToCHT(ReceiptMain.Total);
                     ReceiptMain.TotalBigTmp = txtTotalBig.Text;
                     break;
             }
