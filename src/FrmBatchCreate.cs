@@ -104,8 +104,7 @@ namespace Avatar
         {
             // A separate manager keeps the template items apart from barManager1's shortcut items,
             // which pmTemplate_ItemClick relies on when it unchecks everything.
-            var Manager = new BarManager();
-            pmTemplate.Manager = Manager;
+            pmTemplate.Manager = new BarManager();
             pmTemplate.ItemLinks.Clear();
             var sb = new StringBuilder();
             sb.Append(" select *            ");
@@ -600,35 +599,29 @@ namespace Avatar
 
             if (colName == "Payer")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPayer((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPayer((sender1 as TextBox).Text); };
             }
 
             if (colName == "Paytype")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPaytype((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupPaytype((sender1 as TextBox).Text); };
             }
             if (colName == "Reason1")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason1((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason1((sender1 as TextBox).Text); };
             }
             if (colName == "Reason2")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason2((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupReason2((sender1 as TextBox).Text); };
             }
             if (colName == "Remark")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupRemark((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupRemark((sender1 as TextBox).Text); };
             }
             // These columns all share the user lookup.
             if (colName == "Payee"||colName == "Approve"||colName == "Accountant"||colName == "Cashier")
             {
-                var txtKeyword = e.Control as TextBox;
-                txtKeyword.TextChanged += keywordChanged = (sender1, e1) => { InitPopupUser((sender1 as TextBox).Text); };
+                e.Control.TextChanged += keywordChanged = (sender1, e1) => { InitPopupUser((sender1 as TextBox).Text); };
             }
         }
         private void dgvMain_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
