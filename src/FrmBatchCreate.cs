@@ -566,8 +566,8 @@ namespace Avatar
             if (e.RowIndex == -1)
             {
                 DgvHelper.ShowHeaderMenu(sender, pmHead, MousePosition);
+                return;
             }
-            if (e.RowIndex == -1) return;
 
             Tag = "dgvMain";
             barHeaderItem.Caption = "单据信息";
