@@ -513,8 +513,7 @@ namespace Avatar
             // A fresh BarManager replaces the designer one, so Manager.Items in
             // pmTemplate_ItemClick holds only the template items added here. It is assumed every
             // item there is a BarCheckItem, as the cast relies on that.
-            BarManager manager = new BarManager();
-            pmTemplate.Manager = manager;
+            pmTemplate.Manager = new BarManager();
             pmTemplate.ItemLinks.Clear();
 
             StringBuilder fSQL = new StringBuilder();
