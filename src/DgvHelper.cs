@@ -151,12 +151,10 @@ namespace Avatar
                 var item = new BarCheckItem();
                 item.Caption = col.HeaderText;
                 item.Checked = col.Visible;
-                item.Tag = col;
                 item.ItemClick += (sender, e) =>
                 {
-                    var column = (DataGridViewColumn)e.Item.Tag;
-                    column.Visible = !column.Visible;
-                    (e.Item as BarCheckItem).Checked = column.Visible;
+                    col.Visible = !col.Visible;
+                    item.Checked = col.Visible;
                     SaveStyle(dgv);
                 };
                 pm.ItemLinks.Add(new LinkPersistInfo(item));
